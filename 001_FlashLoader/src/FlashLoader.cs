@@ -2139,7 +2139,7 @@ namespace FlashLoader
    		   
         if ( radioButtonBt310.Checked == true )
         {
-            str = "BT-311,331,312,332";
+            str = "BT-310,311,331,312,332";
         }
         
         else if ( radioButtonBt333.Checked == true )
