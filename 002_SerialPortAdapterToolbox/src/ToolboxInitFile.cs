@@ -166,7 +166,7 @@ namespace Serial_Port_Adapter_Toolbox
                 }
                 catch
                 {
-                    n = 1100; // default value
+                    n = 8; // default value
                 }
                 return n;
             }
