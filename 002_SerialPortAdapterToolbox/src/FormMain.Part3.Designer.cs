@@ -251,96 +251,96 @@ namespace Serial_Port_Adapter_Toolbox
             //
             // comboBoxIoWakeup
             //
-            this.comboBoxIoWakeup.Location = new System.Drawing.Point(365, 192);
+            this.comboBoxIoWakeup.Location = new System.Drawing.Point(400, 140);
             this.comboBoxIoWakeup.Name = "comboBoxIoWakeup";
-            this.comboBoxIoWakeup.Size = new System.Drawing.Size(110, 21);
+            this.comboBoxIoWakeup.Size = new System.Drawing.Size(70, 21);
             this.comboBoxIoWakeup.TabIndex = 4;
             //
             // comboBoxIoPeer
             //
-            this.comboBoxIoPeer.Location = new System.Drawing.Point(365, 152);
+            this.comboBoxIoPeer.Location = new System.Drawing.Point(400, 110);
             this.comboBoxIoPeer.Name = "comboBoxIoPeer";
-            this.comboBoxIoPeer.Size = new System.Drawing.Size(60, 21);
+            this.comboBoxIoPeer.Size = new System.Drawing.Size(70, 21);
             this.comboBoxIoPeer.TabIndex = 3;
             //
             // buttonIoMirror
             //
-            this.buttonIoMirror.Location = new System.Drawing.Point(431, 150);
+            this.buttonIoMirror.Location = new System.Drawing.Point(400, 170);
             this.buttonIoMirror.Name = "buttonIoMirror";
-            this.buttonIoMirror.Size = new System.Drawing.Size(50, 23);
+            this.buttonIoMirror.Size = new System.Drawing.Size(70, 23);
             this.buttonIoMirror.TabIndex = 5;
             this.buttonIoMirror.Text = "Mirror";
             //
             // label42
             //
             this.label42.AutoSize = true;
-            this.label42.Location = new System.Drawing.Point(365, 178);
+            this.label42.Location = new System.Drawing.Point(335, 143);
             this.label42.Name = "label42";
-            this.label42.Size = new System.Drawing.Size(90, 13);
+            this.label42.Size = new System.Drawing.Size(60, 13);
             this.label42.TabIndex = 80;
-            this.label42.Text = "Wakeup Source";
+            this.label42.Text = "Wakeup";
             //
             // label41
             //
             this.label41.AutoSize = true;
-            this.label41.Location = new System.Drawing.Point(365, 138);
+            this.label41.Location = new System.Drawing.Point(335, 113);
             this.label41.Name = "label41";
-            this.label41.Size = new System.Drawing.Size(90, 13);
+            this.label41.Size = new System.Drawing.Size(60, 13);
             this.label41.TabIndex = 79;
             this.label41.Text = "Peer Mask";
             //
             // label27
             //
             this.label27.AutoSize = true;
-            this.label27.Location = new System.Drawing.Point(365, 58);
+            this.label27.Location = new System.Drawing.Point(335, 53);
             this.label27.Name = "label27";
-            this.label27.Size = new System.Drawing.Size(90, 13);
+            this.label27.Size = new System.Drawing.Size(60, 13);
             this.label27.TabIndex = 77;
             this.label27.Text = "Filter";
             //
             // label31
             //
             this.label31.AutoSize = true;
-            this.label31.Location = new System.Drawing.Point(365, 98);
+            this.label31.Location = new System.Drawing.Point(335, 83);
             this.label31.Name = "label31";
-            this.label31.Size = new System.Drawing.Size(90, 13);
+            this.label31.Size = new System.Drawing.Size(60, 13);
             this.label31.TabIndex = 78;
             this.label31.Text = "Node";
             //
             // label30
             //
             this.label30.AutoSize = true;
-            this.label30.Location = new System.Drawing.Point(365, 18);
+            this.label30.Location = new System.Drawing.Point(335, 23);
             this.label30.Name = "label30";
-            this.label30.Size = new System.Drawing.Size(90, 13);
+            this.label30.Size = new System.Drawing.Size(60, 13);
             this.label30.TabIndex = 76;
-            this.label30.Text = "Poll Time [ms]";
+            this.label30.Text = "Poll [ms]";
             //
             // textBoxIoFilter
             //
-            this.textBoxIoFilter.Location = new System.Drawing.Point(365, 72);
+            this.textBoxIoFilter.Location = new System.Drawing.Point(400, 50);
             this.textBoxIoFilter.Name = "textBoxIoFilter";
-            this.textBoxIoFilter.Size = new System.Drawing.Size(110, 20);
+            this.textBoxIoFilter.Size = new System.Drawing.Size(70, 20);
             this.textBoxIoFilter.TabIndex = 1;
             //
             // textBoxIoNode
             //
-            this.textBoxIoNode.Location = new System.Drawing.Point(365, 112);
+            this.textBoxIoNode.Location = new System.Drawing.Point(400, 80);
             this.textBoxIoNode.Name = "textBoxIoNode";
-            this.textBoxIoNode.Size = new System.Drawing.Size(110, 20);
+            this.textBoxIoNode.Size = new System.Drawing.Size(70, 20);
             this.textBoxIoNode.TabIndex = 2;
             //
             // textBoxIoPoll
             //
-            this.textBoxIoPoll.Location = new System.Drawing.Point(365, 32);
+            this.textBoxIoPoll.Location = new System.Drawing.Point(400, 20);
             this.textBoxIoPoll.Name = "textBoxIoPoll";
-            this.textBoxIoPoll.Size = new System.Drawing.Size(110, 20);
+            this.textBoxIoPoll.Size = new System.Drawing.Size(70, 20);
             this.textBoxIoPoll.TabIndex = 0;
             //
             // labelIoPin15
             //
             this.labelIoPin15.AutoSize = true;
-            this.labelIoPin15.Location = new System.Drawing.Point(295, 185);
+            this.labelIoPin15.Location = new System.Drawing.Point(273, 185);
             this.labelIoPin15.Name = "labelIoPin15";
             this.labelIoPin15.Size = new System.Drawing.Size(50, 13);
             this.labelIoPin15.TabIndex = 73;
@@ -349,7 +349,7 @@ namespace Serial_Port_Adapter_Toolbox
             // labelIoPin7
             //
             this.labelIoPin7.AutoSize = true;
-            this.labelIoPin7.Location = new System.Drawing.Point(115, 185);
+            this.labelIoPin7.Location = new System.Drawing.Point(108, 185);
             this.labelIoPin7.Name = "labelIoPin7";
             this.labelIoPin7.Size = new System.Drawing.Size(50, 13);
             this.labelIoPin7.TabIndex = 65;
@@ -358,7 +358,7 @@ namespace Serial_Port_Adapter_Toolbox
             // labelIoPin6
             //
             this.labelIoPin6.AutoSize = true;
-            this.labelIoPin6.Location = new System.Drawing.Point(115, 164);
+            this.labelIoPin6.Location = new System.Drawing.Point(108, 164);
             this.labelIoPin6.Name = "labelIoPin6";
             this.labelIoPin6.Size = new System.Drawing.Size(50, 13);
             this.labelIoPin6.TabIndex = 64;
@@ -367,7 +367,7 @@ namespace Serial_Port_Adapter_Toolbox
             // labelIoPin5
             //
             this.labelIoPin5.AutoSize = true;
-            this.labelIoPin5.Location = new System.Drawing.Point(115, 143);
+            this.labelIoPin5.Location = new System.Drawing.Point(108, 143);
             this.labelIoPin5.Name = "labelIoPin5";
             this.labelIoPin5.Size = new System.Drawing.Size(50, 13);
             this.labelIoPin5.TabIndex = 63;
@@ -376,7 +376,7 @@ namespace Serial_Port_Adapter_Toolbox
             // labelIoPin4
             //
             this.labelIoPin4.AutoSize = true;
-            this.labelIoPin4.Location = new System.Drawing.Point(115, 122);
+            this.labelIoPin4.Location = new System.Drawing.Point(108, 122);
             this.labelIoPin4.Name = "labelIoPin4";
             this.labelIoPin4.Size = new System.Drawing.Size(50, 13);
             this.labelIoPin4.TabIndex = 62;
@@ -385,7 +385,7 @@ namespace Serial_Port_Adapter_Toolbox
             // labelIoPin3
             //
             this.labelIoPin3.AutoSize = true;
-            this.labelIoPin3.Location = new System.Drawing.Point(115, 101);
+            this.labelIoPin3.Location = new System.Drawing.Point(108, 101);
             this.labelIoPin3.Name = "labelIoPin3";
             this.labelIoPin3.Size = new System.Drawing.Size(50, 13);
             this.labelIoPin3.TabIndex = 61;
@@ -394,7 +394,7 @@ namespace Serial_Port_Adapter_Toolbox
             // labelIoPin2
             //
             this.labelIoPin2.AutoSize = true;
-            this.labelIoPin2.Location = new System.Drawing.Point(115, 80);
+            this.labelIoPin2.Location = new System.Drawing.Point(108, 80);
             this.labelIoPin2.Name = "labelIoPin2";
             this.labelIoPin2.Size = new System.Drawing.Size(50, 13);
             this.labelIoPin2.TabIndex = 60;
@@ -403,7 +403,7 @@ namespace Serial_Port_Adapter_Toolbox
             // labelIoPin14
             //
             this.labelIoPin14.AutoSize = true;
-            this.labelIoPin14.Location = new System.Drawing.Point(295, 164);
+            this.labelIoPin14.Location = new System.Drawing.Point(273, 164);
             this.labelIoPin14.Name = "labelIoPin14";
             this.labelIoPin14.Size = new System.Drawing.Size(50, 13);
             this.labelIoPin14.TabIndex = 72;
@@ -412,7 +412,7 @@ namespace Serial_Port_Adapter_Toolbox
             // labelIoPin13
             //
             this.labelIoPin13.AutoSize = true;
-            this.labelIoPin13.Location = new System.Drawing.Point(295, 143);
+            this.labelIoPin13.Location = new System.Drawing.Point(273, 143);
             this.labelIoPin13.Name = "labelIoPin13";
             this.labelIoPin13.Size = new System.Drawing.Size(50, 13);
             this.labelIoPin13.TabIndex = 71;
@@ -421,7 +421,7 @@ namespace Serial_Port_Adapter_Toolbox
             // labelIoPin12
             //
             this.labelIoPin12.AutoSize = true;
-            this.labelIoPin12.Location = new System.Drawing.Point(295, 122);
+            this.labelIoPin12.Location = new System.Drawing.Point(273, 122);
             this.labelIoPin12.Name = "labelIoPin12";
             this.labelIoPin12.Size = new System.Drawing.Size(50, 13);
             this.labelIoPin12.TabIndex = 70;
@@ -430,7 +430,7 @@ namespace Serial_Port_Adapter_Toolbox
             // labelIoPin11
             //
             this.labelIoPin11.AutoSize = true;
-            this.labelIoPin11.Location = new System.Drawing.Point(295, 101);
+            this.labelIoPin11.Location = new System.Drawing.Point(273, 101);
             this.labelIoPin11.Name = "labelIoPin11";
             this.labelIoPin11.Size = new System.Drawing.Size(50, 13);
             this.labelIoPin11.TabIndex = 69;
@@ -439,7 +439,7 @@ namespace Serial_Port_Adapter_Toolbox
             // labelIoPin10
             //
             this.labelIoPin10.AutoSize = true;
-            this.labelIoPin10.Location = new System.Drawing.Point(295, 80);
+            this.labelIoPin10.Location = new System.Drawing.Point(273, 80);
             this.labelIoPin10.Name = "labelIoPin10";
             this.labelIoPin10.Size = new System.Drawing.Size(50, 13);
             this.labelIoPin10.TabIndex = 68;
@@ -448,7 +448,7 @@ namespace Serial_Port_Adapter_Toolbox
             // labelIoPin9
             //
             this.labelIoPin9.AutoSize = true;
-            this.labelIoPin9.Location = new System.Drawing.Point(295, 59);
+            this.labelIoPin9.Location = new System.Drawing.Point(273, 59);
             this.labelIoPin9.Name = "labelIoPin9";
             this.labelIoPin9.Size = new System.Drawing.Size(50, 13);
             this.labelIoPin9.TabIndex = 67;
@@ -457,7 +457,7 @@ namespace Serial_Port_Adapter_Toolbox
             // labelIoPin8
             //
             this.labelIoPin8.AutoSize = true;
-            this.labelIoPin8.Location = new System.Drawing.Point(295, 38);
+            this.labelIoPin8.Location = new System.Drawing.Point(273, 38);
             this.labelIoPin8.Name = "labelIoPin8";
             this.labelIoPin8.Size = new System.Drawing.Size(50, 13);
             this.labelIoPin8.TabIndex = 66;
@@ -466,7 +466,7 @@ namespace Serial_Port_Adapter_Toolbox
             // labelIoPin1
             //
             this.labelIoPin1.AutoSize = true;
-            this.labelIoPin1.Location = new System.Drawing.Point(115, 59);
+            this.labelIoPin1.Location = new System.Drawing.Point(108, 59);
             this.labelIoPin1.Name = "labelIoPin1";
             this.labelIoPin1.Size = new System.Drawing.Size(50, 13);
             this.labelIoPin1.TabIndex = 59;
@@ -475,7 +475,7 @@ namespace Serial_Port_Adapter_Toolbox
             // labelIoPin0
             //
             this.labelIoPin0.AutoSize = true;
-            this.labelIoPin0.Location = new System.Drawing.Point(115, 38);
+            this.labelIoPin0.Location = new System.Drawing.Point(108, 38);
             this.labelIoPin0.Name = "labelIoPin0";
             this.labelIoPin0.Size = new System.Drawing.Size(50, 13);
             this.labelIoPin0.TabIndex = 58;
@@ -493,7 +493,7 @@ namespace Serial_Port_Adapter_Toolbox
             // label26
             //
             this.label26.AutoSize = true;
-            this.label26.Location = new System.Drawing.Point(55, 18);
+            this.label26.Location = new System.Drawing.Point(52, 18);
             this.label26.Name = "label26";
             this.label26.Size = new System.Drawing.Size(30, 13);
             this.label26.TabIndex = 74;
@@ -502,7 +502,7 @@ namespace Serial_Port_Adapter_Toolbox
             // label28
             //
             this.label28.AutoSize = true;
-            this.label28.Location = new System.Drawing.Point(82, 18);
+            this.label28.Location = new System.Drawing.Point(77, 18);
             this.label28.Name = "label28";
             this.label28.Size = new System.Drawing.Size(30, 13);
             this.label28.TabIndex = 74;
@@ -511,7 +511,7 @@ namespace Serial_Port_Adapter_Toolbox
             // label29
             //
             this.label29.AutoSize = true;
-            this.label29.Location = new System.Drawing.Point(190, 18);
+            this.label29.Location = new System.Drawing.Point(175, 18);
             this.label29.Name = "label29";
             this.label29.Size = new System.Drawing.Size(30, 13);
             this.label29.TabIndex = 74;
@@ -520,7 +520,7 @@ namespace Serial_Port_Adapter_Toolbox
             // label23
             //
             this.label23.AutoSize = true;
-            this.label23.Location = new System.Drawing.Point(235, 18);
+            this.label23.Location = new System.Drawing.Point(217, 18);
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(30, 13);
             this.label23.TabIndex = 74;
@@ -529,7 +529,7 @@ namespace Serial_Port_Adapter_Toolbox
             // label25
             //
             this.label25.AutoSize = true;
-            this.label25.Location = new System.Drawing.Point(262, 18);
+            this.label25.Location = new System.Drawing.Point(242, 18);
             this.label25.Name = "label25";
             this.label25.Size = new System.Drawing.Size(30, 13);
             this.label25.TabIndex = 74;
@@ -537,7 +537,7 @@ namespace Serial_Port_Adapter_Toolbox
             //
             // checkBoxIoHigh15
             //
-            this.checkBoxIoHigh15.Location = new System.Drawing.Point(268, 184);
+            this.checkBoxIoHigh15.Location = new System.Drawing.Point(247, 184);
             this.checkBoxIoHigh15.Name = "checkBoxIoHigh15";
             this.checkBoxIoHigh15.Size = new System.Drawing.Size(15, 14);
             //
@@ -546,306 +546,306 @@ namespace Serial_Port_Adapter_Toolbox
             this.label22.AutoSize = true;
             this.label22.Location = new System.Drawing.Point(10, 208);
             this.label22.Name = "label22";
-            this.label22.Size = new System.Drawing.Size(330, 13);
+            this.label22.Size = new System.Drawing.Size(300, 13);
             this.label22.TabIndex = 75;
             this.label22.Text = "Out unchecked: input.  High: output level 1.";
             //
             // checkBoxIoHigh14
             //
-            this.checkBoxIoHigh14.Location = new System.Drawing.Point(268, 163);
+            this.checkBoxIoHigh14.Location = new System.Drawing.Point(247, 163);
             this.checkBoxIoHigh14.Name = "checkBoxIoHigh14";
             this.checkBoxIoHigh14.Size = new System.Drawing.Size(15, 14);
             //
             // checkBoxIoHigh7
             //
-            this.checkBoxIoHigh7.Location = new System.Drawing.Point(88, 184);
+            this.checkBoxIoHigh7.Location = new System.Drawing.Point(82, 184);
             this.checkBoxIoHigh7.Name = "checkBoxIoHigh7";
             this.checkBoxIoHigh7.Size = new System.Drawing.Size(15, 14);
             //
             // checkBoxIoHigh13
             //
-            this.checkBoxIoHigh13.Location = new System.Drawing.Point(268, 142);
+            this.checkBoxIoHigh13.Location = new System.Drawing.Point(247, 142);
             this.checkBoxIoHigh13.Name = "checkBoxIoHigh13";
             this.checkBoxIoHigh13.Size = new System.Drawing.Size(15, 14);
             //
             // checkBoxIoHigh6
             //
-            this.checkBoxIoHigh6.Location = new System.Drawing.Point(88, 163);
+            this.checkBoxIoHigh6.Location = new System.Drawing.Point(82, 163);
             this.checkBoxIoHigh6.Name = "checkBoxIoHigh6";
             this.checkBoxIoHigh6.Size = new System.Drawing.Size(15, 14);
             //
             // checkBoxIoHigh12
             //
-            this.checkBoxIoHigh12.Location = new System.Drawing.Point(268, 121);
+            this.checkBoxIoHigh12.Location = new System.Drawing.Point(247, 121);
             this.checkBoxIoHigh12.Name = "checkBoxIoHigh12";
             this.checkBoxIoHigh12.Size = new System.Drawing.Size(15, 14);
             //
             // checkBoxIoHigh5
             //
-            this.checkBoxIoHigh5.Location = new System.Drawing.Point(88, 142);
+            this.checkBoxIoHigh5.Location = new System.Drawing.Point(82, 142);
             this.checkBoxIoHigh5.Name = "checkBoxIoHigh5";
             this.checkBoxIoHigh5.Size = new System.Drawing.Size(15, 14);
             //
             // checkBoxIoHigh11
             //
-            this.checkBoxIoHigh11.Location = new System.Drawing.Point(268, 100);
+            this.checkBoxIoHigh11.Location = new System.Drawing.Point(247, 100);
             this.checkBoxIoHigh11.Name = "checkBoxIoHigh11";
             this.checkBoxIoHigh11.Size = new System.Drawing.Size(15, 14);
             //
             // checkBoxIoHigh4
             //
-            this.checkBoxIoHigh4.Location = new System.Drawing.Point(88, 121);
+            this.checkBoxIoHigh4.Location = new System.Drawing.Point(82, 121);
             this.checkBoxIoHigh4.Name = "checkBoxIoHigh4";
             this.checkBoxIoHigh4.Size = new System.Drawing.Size(15, 14);
             //
             // checkBoxIoHigh10
             //
-            this.checkBoxIoHigh10.Location = new System.Drawing.Point(268, 79);
+            this.checkBoxIoHigh10.Location = new System.Drawing.Point(247, 79);
             this.checkBoxIoHigh10.Name = "checkBoxIoHigh10";
             this.checkBoxIoHigh10.Size = new System.Drawing.Size(15, 14);
             //
             // checkBoxIoHigh3
             //
-            this.checkBoxIoHigh3.Location = new System.Drawing.Point(88, 100);
+            this.checkBoxIoHigh3.Location = new System.Drawing.Point(82, 100);
             this.checkBoxIoHigh3.Name = "checkBoxIoHigh3";
             this.checkBoxIoHigh3.Size = new System.Drawing.Size(15, 14);
             //
             // checkBoxIoHigh9
             //
-            this.checkBoxIoHigh9.Location = new System.Drawing.Point(268, 58);
+            this.checkBoxIoHigh9.Location = new System.Drawing.Point(247, 58);
             this.checkBoxIoHigh9.Name = "checkBoxIoHigh9";
             this.checkBoxIoHigh9.Size = new System.Drawing.Size(15, 14);
             //
             // checkBoxIoHigh2
             //
-            this.checkBoxIoHigh2.Location = new System.Drawing.Point(88, 79);
+            this.checkBoxIoHigh2.Location = new System.Drawing.Point(82, 79);
             this.checkBoxIoHigh2.Name = "checkBoxIoHigh2";
             this.checkBoxIoHigh2.Size = new System.Drawing.Size(15, 14);
             //
             // checkBoxIoHigh8
             //
-            this.checkBoxIoHigh8.Location = new System.Drawing.Point(268, 37);
+            this.checkBoxIoHigh8.Location = new System.Drawing.Point(247, 37);
             this.checkBoxIoHigh8.Name = "checkBoxIoHigh8";
             this.checkBoxIoHigh8.Size = new System.Drawing.Size(15, 14);
             //
             // checkBoxIoHigh1
             //
-            this.checkBoxIoHigh1.Location = new System.Drawing.Point(88, 58);
+            this.checkBoxIoHigh1.Location = new System.Drawing.Point(82, 58);
             this.checkBoxIoHigh1.Name = "checkBoxIoHigh1";
             this.checkBoxIoHigh1.Size = new System.Drawing.Size(15, 14);
             //
             // checkBoxIoOut14
             //
-            this.checkBoxIoOut14.Location = new System.Drawing.Point(238, 163);
+            this.checkBoxIoOut14.Location = new System.Drawing.Point(220, 163);
             this.checkBoxIoOut14.Name = "checkBoxIoOut14";
             this.checkBoxIoOut14.Size = new System.Drawing.Size(15, 14);
             //
             // checkBoxIoHigh0
             //
-            this.checkBoxIoHigh0.Location = new System.Drawing.Point(88, 37);
+            this.checkBoxIoHigh0.Location = new System.Drawing.Point(82, 37);
             this.checkBoxIoHigh0.Name = "checkBoxIoHigh0";
             this.checkBoxIoHigh0.Size = new System.Drawing.Size(15, 14);
             //
             // checkBoxIoOut15
             //
-            this.checkBoxIoOut15.Location = new System.Drawing.Point(238, 184);
+            this.checkBoxIoOut15.Location = new System.Drawing.Point(220, 184);
             this.checkBoxIoOut15.Name = "checkBoxIoOut15";
             this.checkBoxIoOut15.Size = new System.Drawing.Size(15, 14);
             //
             // checkBoxIoOut6
             //
-            this.checkBoxIoOut6.Location = new System.Drawing.Point(58, 163);
+            this.checkBoxIoOut6.Location = new System.Drawing.Point(55, 163);
             this.checkBoxIoOut6.Name = "checkBoxIoOut6";
             this.checkBoxIoOut6.Size = new System.Drawing.Size(15, 14);
             //
             // checkBoxIoOut13
             //
-            this.checkBoxIoOut13.Location = new System.Drawing.Point(238, 142);
+            this.checkBoxIoOut13.Location = new System.Drawing.Point(220, 142);
             this.checkBoxIoOut13.Name = "checkBoxIoOut13";
             this.checkBoxIoOut13.Size = new System.Drawing.Size(15, 14);
             //
             // checkBoxIoOut7
             //
-            this.checkBoxIoOut7.Location = new System.Drawing.Point(58, 184);
+            this.checkBoxIoOut7.Location = new System.Drawing.Point(55, 184);
             this.checkBoxIoOut7.Name = "checkBoxIoOut7";
             this.checkBoxIoOut7.Size = new System.Drawing.Size(15, 14);
             //
             // checkBoxIoOut12
             //
-            this.checkBoxIoOut12.Location = new System.Drawing.Point(238, 121);
+            this.checkBoxIoOut12.Location = new System.Drawing.Point(220, 121);
             this.checkBoxIoOut12.Name = "checkBoxIoOut12";
             this.checkBoxIoOut12.Size = new System.Drawing.Size(15, 14);
             //
             // checkBoxIoOut5
             //
-            this.checkBoxIoOut5.Location = new System.Drawing.Point(58, 142);
+            this.checkBoxIoOut5.Location = new System.Drawing.Point(55, 142);
             this.checkBoxIoOut5.Name = "checkBoxIoOut5";
             this.checkBoxIoOut5.Size = new System.Drawing.Size(15, 14);
             //
             // checkBoxIoOut11
             //
-            this.checkBoxIoOut11.Location = new System.Drawing.Point(238, 100);
+            this.checkBoxIoOut11.Location = new System.Drawing.Point(220, 100);
             this.checkBoxIoOut11.Name = "checkBoxIoOut11";
             this.checkBoxIoOut11.Size = new System.Drawing.Size(15, 14);
             //
             // checkBoxIoOut4
             //
-            this.checkBoxIoOut4.Location = new System.Drawing.Point(58, 121);
+            this.checkBoxIoOut4.Location = new System.Drawing.Point(55, 121);
             this.checkBoxIoOut4.Name = "checkBoxIoOut4";
             this.checkBoxIoOut4.Size = new System.Drawing.Size(15, 14);
             //
             // checkBoxIoOut10
             //
-            this.checkBoxIoOut10.Location = new System.Drawing.Point(238, 79);
+            this.checkBoxIoOut10.Location = new System.Drawing.Point(220, 79);
             this.checkBoxIoOut10.Name = "checkBoxIoOut10";
             this.checkBoxIoOut10.Size = new System.Drawing.Size(15, 14);
             //
             // checkBoxIoOut3
             //
-            this.checkBoxIoOut3.Location = new System.Drawing.Point(58, 100);
+            this.checkBoxIoOut3.Location = new System.Drawing.Point(55, 100);
             this.checkBoxIoOut3.Name = "checkBoxIoOut3";
             this.checkBoxIoOut3.Size = new System.Drawing.Size(15, 14);
             //
             // checkBoxIoOut9
             //
-            this.checkBoxIoOut9.Location = new System.Drawing.Point(238, 58);
+            this.checkBoxIoOut9.Location = new System.Drawing.Point(220, 58);
             this.checkBoxIoOut9.Name = "checkBoxIoOut9";
             this.checkBoxIoOut9.Size = new System.Drawing.Size(15, 14);
             //
             // checkBoxIoOut2
             //
-            this.checkBoxIoOut2.Location = new System.Drawing.Point(58, 79);
+            this.checkBoxIoOut2.Location = new System.Drawing.Point(55, 79);
             this.checkBoxIoOut2.Name = "checkBoxIoOut2";
             this.checkBoxIoOut2.Size = new System.Drawing.Size(15, 14);
             //
             // checkBoxIoOut8
             //
-            this.checkBoxIoOut8.Location = new System.Drawing.Point(238, 37);
+            this.checkBoxIoOut8.Location = new System.Drawing.Point(220, 37);
             this.checkBoxIoOut8.Name = "checkBoxIoOut8";
             this.checkBoxIoOut8.Size = new System.Drawing.Size(15, 14);
             //
             // checkBoxIoOut1
             //
-            this.checkBoxIoOut1.Location = new System.Drawing.Point(58, 58);
+            this.checkBoxIoOut1.Location = new System.Drawing.Point(55, 58);
             this.checkBoxIoOut1.Name = "checkBoxIoOut1";
             this.checkBoxIoOut1.Size = new System.Drawing.Size(15, 14);
             //
             // checkBoxIoPin15
             //
-            this.checkBoxIoPin15.Location = new System.Drawing.Point(190, 183);
+            this.checkBoxIoPin15.Location = new System.Drawing.Point(175, 183);
             this.checkBoxIoPin15.Name = "checkBoxIoPin15";
-            this.checkBoxIoPin15.Size = new System.Drawing.Size(45, 17);
+            this.checkBoxIoPin15.Size = new System.Drawing.Size(40, 17);
             this.checkBoxIoPin15.Text = "15";
             //
             // checkBoxIoOut0
             //
-            this.checkBoxIoOut0.Location = new System.Drawing.Point(58, 37);
+            this.checkBoxIoOut0.Location = new System.Drawing.Point(55, 37);
             this.checkBoxIoOut0.Name = "checkBoxIoOut0";
             this.checkBoxIoOut0.Size = new System.Drawing.Size(15, 14);
             //
             // checkBoxIoPin14
             //
-            this.checkBoxIoPin14.Location = new System.Drawing.Point(190, 162);
+            this.checkBoxIoPin14.Location = new System.Drawing.Point(175, 162);
             this.checkBoxIoPin14.Name = "checkBoxIoPin14";
-            this.checkBoxIoPin14.Size = new System.Drawing.Size(45, 17);
+            this.checkBoxIoPin14.Size = new System.Drawing.Size(40, 17);
             this.checkBoxIoPin14.Text = "14";
             //
             // checkBoxIoPin7
             //
             this.checkBoxIoPin7.Location = new System.Drawing.Point(10, 183);
             this.checkBoxIoPin7.Name = "checkBoxIoPin7";
-            this.checkBoxIoPin7.Size = new System.Drawing.Size(45, 17);
+            this.checkBoxIoPin7.Size = new System.Drawing.Size(40, 17);
             this.checkBoxIoPin7.Text = "7";
             //
             // checkBoxIoPin13
             //
-            this.checkBoxIoPin13.Location = new System.Drawing.Point(190, 141);
+            this.checkBoxIoPin13.Location = new System.Drawing.Point(175, 141);
             this.checkBoxIoPin13.Name = "checkBoxIoPin13";
-            this.checkBoxIoPin13.Size = new System.Drawing.Size(45, 17);
+            this.checkBoxIoPin13.Size = new System.Drawing.Size(40, 17);
             this.checkBoxIoPin13.Text = "13";
             //
             // checkBoxIoPin6
             //
             this.checkBoxIoPin6.Location = new System.Drawing.Point(10, 162);
             this.checkBoxIoPin6.Name = "checkBoxIoPin6";
-            this.checkBoxIoPin6.Size = new System.Drawing.Size(45, 17);
+            this.checkBoxIoPin6.Size = new System.Drawing.Size(40, 17);
             this.checkBoxIoPin6.Text = "6";
             //
             // checkBoxIoPin12
             //
-            this.checkBoxIoPin12.Location = new System.Drawing.Point(190, 120);
+            this.checkBoxIoPin12.Location = new System.Drawing.Point(175, 120);
             this.checkBoxIoPin12.Name = "checkBoxIoPin12";
-            this.checkBoxIoPin12.Size = new System.Drawing.Size(45, 17);
+            this.checkBoxIoPin12.Size = new System.Drawing.Size(40, 17);
             this.checkBoxIoPin12.Text = "12";
             //
             // checkBoxIoPin5
             //
             this.checkBoxIoPin5.Location = new System.Drawing.Point(10, 141);
             this.checkBoxIoPin5.Name = "checkBoxIoPin5";
-            this.checkBoxIoPin5.Size = new System.Drawing.Size(45, 17);
+            this.checkBoxIoPin5.Size = new System.Drawing.Size(40, 17);
             this.checkBoxIoPin5.Text = "5";
             //
             // checkBoxIoPin11
             //
-            this.checkBoxIoPin11.Location = new System.Drawing.Point(190, 99);
+            this.checkBoxIoPin11.Location = new System.Drawing.Point(175, 99);
             this.checkBoxIoPin11.Name = "checkBoxIoPin11";
-            this.checkBoxIoPin11.Size = new System.Drawing.Size(45, 17);
+            this.checkBoxIoPin11.Size = new System.Drawing.Size(40, 17);
             this.checkBoxIoPin11.Text = "11";
             //
             // checkBoxIoPin4
             //
             this.checkBoxIoPin4.Location = new System.Drawing.Point(10, 120);
             this.checkBoxIoPin4.Name = "checkBoxIoPin4";
-            this.checkBoxIoPin4.Size = new System.Drawing.Size(45, 17);
+            this.checkBoxIoPin4.Size = new System.Drawing.Size(40, 17);
             this.checkBoxIoPin4.Text = "4";
             //
             // checkBoxIoPin10
             //
-            this.checkBoxIoPin10.Location = new System.Drawing.Point(190, 78);
+            this.checkBoxIoPin10.Location = new System.Drawing.Point(175, 78);
             this.checkBoxIoPin10.Name = "checkBoxIoPin10";
-            this.checkBoxIoPin10.Size = new System.Drawing.Size(45, 17);
+            this.checkBoxIoPin10.Size = new System.Drawing.Size(40, 17);
             this.checkBoxIoPin10.Text = "10";
             //
             // checkBoxIoPin3
             //
             this.checkBoxIoPin3.Location = new System.Drawing.Point(10, 99);
             this.checkBoxIoPin3.Name = "checkBoxIoPin3";
-            this.checkBoxIoPin3.Size = new System.Drawing.Size(45, 17);
+            this.checkBoxIoPin3.Size = new System.Drawing.Size(40, 17);
             this.checkBoxIoPin3.Text = "3";
             //
             // checkBoxIoPin9
             //
-            this.checkBoxIoPin9.Location = new System.Drawing.Point(190, 57);
+            this.checkBoxIoPin9.Location = new System.Drawing.Point(175, 57);
             this.checkBoxIoPin9.Name = "checkBoxIoPin9";
-            this.checkBoxIoPin9.Size = new System.Drawing.Size(45, 17);
+            this.checkBoxIoPin9.Size = new System.Drawing.Size(40, 17);
             this.checkBoxIoPin9.Text = "9";
             //
             // checkBoxIoPin2
             //
             this.checkBoxIoPin2.Location = new System.Drawing.Point(10, 78);
             this.checkBoxIoPin2.Name = "checkBoxIoPin2";
-            this.checkBoxIoPin2.Size = new System.Drawing.Size(45, 17);
+            this.checkBoxIoPin2.Size = new System.Drawing.Size(40, 17);
             this.checkBoxIoPin2.Text = "2";
             //
             // checkBoxIoPin8
             //
-            this.checkBoxIoPin8.Location = new System.Drawing.Point(190, 36);
+            this.checkBoxIoPin8.Location = new System.Drawing.Point(175, 36);
             this.checkBoxIoPin8.Name = "checkBoxIoPin8";
-            this.checkBoxIoPin8.Size = new System.Drawing.Size(45, 17);
+            this.checkBoxIoPin8.Size = new System.Drawing.Size(40, 17);
             this.checkBoxIoPin8.Text = "8";
             //
             // checkBoxIoPin1
             //
             this.checkBoxIoPin1.Location = new System.Drawing.Point(10, 57);
             this.checkBoxIoPin1.Name = "checkBoxIoPin1";
-            this.checkBoxIoPin1.Size = new System.Drawing.Size(45, 17);
+            this.checkBoxIoPin1.Size = new System.Drawing.Size(40, 17);
             this.checkBoxIoPin1.Text = "1";
             //
             // checkBoxIoPin0
             //
             this.checkBoxIoPin0.Location = new System.Drawing.Point(10, 36);
             this.checkBoxIoPin0.Name = "checkBoxIoPin0";
-            this.checkBoxIoPin0.Size = new System.Drawing.Size(45, 17);
+            this.checkBoxIoPin0.Size = new System.Drawing.Size(40, 17);
             this.checkBoxIoPin0.Text = "0";
             //
             // buttonIoWrite
