@@ -30,6 +30,6 @@ namespace Serial_Port_Adapter_Toolbox
         TCP
     }
 
-    public delegate void OnReadCompleteDelegate(int nBytes);
+    public delegate void OnReadCompleteDelegate(byte[] bytes);
     public delegate void OnSerialErrorDelegate(string message);
 }
