@@ -33,8 +33,8 @@ namespace Serial_Port_Adapter_Toolbox
 
         #region I2C
         /// <summary>
-        /// The event bytes are shown and edited as hex pairs ("01 A0 FF") and written as one hex
-        /// string: AT*AMWIE=&lt;event&gt;,&lt;hex&gt;,1.
+        /// An event is written in the shape AT*AMRIE reads it back: AT*AMWIE=&lt;event&gt;,
+        /// &lt;byte count&gt;,&lt;event text&gt;,1.
         /// </summary>
         private void WriteI2c(Stream stream)
         {
@@ -53,18 +53,13 @@ namespace Serial_Port_Adapter_Toolbox
                 int index = comboBoxI2cEvent.SelectedIndex;
                 if (index >= 0)
                 {
-                    string hex = textBoxI2cEvent.Text.Replace(" ", "");
-                    i2cEvent[index].evtLen = hex.Length / 2;
-                    for (int i = 0; i < i2cEvent[index].evtLen; ++i)
-                    {
-                        i2cEvent[index].evt[i] = Convert.ToByte(hex.Substring(2 * i, 2), 16);
-                    }
+                    i2cEvent[index].evtLen = utf8.GetBytes(textBoxI2cEvent.Text, 0, textBoxI2cEvent.Text.Length, i2cEvent[index].evt, 0);
                 }
                 for (int i = 0; i < I2C_MAX_EVENTS; ++i)
                 {
                     if (i2cEvent[i].evtLen > 0)
                     {
-                        command = string.Format("AT*AMWIE={0},{1},1\r", i, BitConverter.ToString(i2cEvent[i].evt, 0, i2cEvent[i].evtLen).Replace("-", ""));
+                        command = string.Format("AT*AMWIE={0},{1},{2},1\r", i, i2cEvent[i].evtLen, utf8.GetString(i2cEvent[i].evt, 0, i2cEvent[i].evtLen));
                         success = spa.Write(stream, command, out resp);
                         if (!success)
                         {
@@ -156,14 +151,14 @@ namespace Serial_Port_Adapter_Toolbox
         }
 
         /// <summary>
-        /// Shows the chosen event's bytes as hex pairs; an unread event shows nothing.
+        /// Shows the chosen event's text; an unread event shows nothing.
         /// </summary>
         private void comboBoxI2cEvent_SelectedIndexChanged(object sender, EventArgs e)
         {
             int i = comboBoxI2cEvent.SelectedIndex;
             if (i >= 0 && i2cEvent[i].evtLen >= 0)
             {
-                textBoxI2cEvent.Text = BitConverter.ToString(i2cEvent[i].evt, 0, i2cEvent[i].evtLen).Replace("-", " ");
+                textBoxI2cEvent.Text = utf8.GetString(i2cEvent[i].evt, 0, i2cEvent[i].evtLen);
             }
             else
             {
