@@ -2,7 +2,8 @@
 // these machines lack; for tests and for trying the Toolbox without hardware. It is no firmware
 // of any real module. It serves one client at a time on TCP at 127.0.0.1, or its own end of a pty
 // pair (socat) for the COM route, and interprets the AT commands the Toolbox sends, each ended by
-// the character in S3 (CR); replies end their lines with S3 and S4 (LF); S5 is the backspace.
+// the character in S3 (CR); replies end their lines with S3 and S4 (LF), a change showing from
+// the next reply on; S5 is the backspace.
 //   AT -> OK.   AT*TAG=v[,1] keeps v (the store flag ",1" that ends a write is dropped) -> OK.
 //   AT*TAG? -> "\r\n*TAG:<v>\r\nOK\r\n" with what was kept or given in a file, else ERROR.
 //   Paired commands (ADWDRP/ADRDRP, ADWSN/ADRSN, AMWFM/AMRFM, APWFP/APRFP, AMWIE/AMRIE) keep a
@@ -50,6 +51,7 @@ namespace SpaModule
 		static Stream output;
 		static bool dataMode;
 		static int rawLeft;
+		static char cr, lf;
 
 		static int Main(string[] args)
 		{
@@ -131,6 +133,7 @@ namespace SpaModule
 		static void Serve(Stream input, Stream output)
 		{
 			Program.output = output;
+			LineEnds();
 			line.Clear();
 			rawLeft = 0;
 			byte[] buf = new byte[4096];
@@ -187,6 +190,7 @@ namespace SpaModule
 				line.Clear();
 				if (command.Length > 0)
 					Reply(command, Answer(command) ?? Error);
+				LineEnds();
 			}
 			else if (c == Register(5))
 			{
@@ -202,10 +206,18 @@ namespace SpaModule
 			}
 		}
 
+		/// <summary>
+		/// A change of S3 or S4 shows in the replies after the one to the command that made it.
+		/// </summary>
+		static void LineEnds()
+		{
+			cr = (char)Register(3);
+			lf = (char)Register(4);
+		}
+
 		static void Reply(string command, string reply)
 		{
 			Console.WriteLine(command + " -> " + reply.Replace("\r", "\\r").Replace("\n", "\\n"));
-			char cr = (char)Register(3), lf = (char)Register(4);
 			byte[] bytes = Latin1.GetBytes(reply.Select(c => c == '\r' ? cr : c == '\n' ? lf : c).ToArray());
 			output.Write(bytes, 0, bytes.Length);
 			output.Flush();
