@@ -59,12 +59,18 @@ namespace Serial_Port_Adapter_Toolbox
         }
 
         /// <summary>
-        /// Clears the error mark of a control and of every control inside it.
+        /// Clears the error mark of a control and of every control inside it. Mono's ErrorProvider
+        /// adds a mark control beside each control it is asked about; those are passed over, and
+        /// the children are copied first, as the marks are added while the loop runs.
         /// </summary>
         private void ClearErrors(Control ctrl)
         {
+            if (ctrl.GetType().DeclaringType == typeof(ErrorProvider))
+                return;
             errorProvider.SetError(ctrl, "");
-            foreach (Control child in ctrl.Controls)
+            Control[] children = new Control[ctrl.Controls.Count];
+            ctrl.Controls.CopyTo(children, 0);
+            foreach (Control child in children)
                 ClearErrors(child);
         }
         #endregion
