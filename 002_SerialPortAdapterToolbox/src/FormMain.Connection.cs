@@ -60,6 +60,7 @@ namespace Serial_Port_Adapter_Toolbox
                 groupBoxWlanRegDomain.Enabled = wlan;
                 groupBoxWlanGeneralPurposeData.Enabled = wlan;
                 groupBoxLinkPolicy.Enabled = bt;
+                groupBoxFeatureMask.Enabled = bt;
                 groupBoxMtuSize.Enabled = wlan;
                 groupBoxRxtun.Enabled = bt;
                 groupBoxModgain.Enabled = bt;
