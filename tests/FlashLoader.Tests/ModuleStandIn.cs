@@ -119,12 +119,18 @@ namespace FlashLoader.Tests
 
 		public void Dispose()
 		{
-			closer.Dispose();
-			Form.Close();
-			Form.Dispose();
-			socat.Kill();
-			socat.WaitForExit( 5000 );
-			Directory.Delete( dir, true );
+			try
+			{
+				closer.Dispose();
+				Form.Close();
+				Form.Dispose();
+			}
+			finally
+			{
+				socat.Kill();
+				socat.WaitForExit( 5000 );
+				Directory.Delete( dir, true );
+			}
 		}
 	}
 }
