@@ -10,7 +10,6 @@ namespace FlashLoader.Tests
 	/// <summary>
 	/// Start, FlashLoader.ini, platform choice, recent lists and the port list (jobs F1 to F4, F11).
 	/// </summary>
-	[Collection( "FlashLoader.ini" )]
 	public class StartTests
 	{
 		static readonly string Ini = Path.Combine( Application.StartupPath, "FlashLoader.ini" );

@@ -2,6 +2,8 @@ using System;
 using System.Reflection;
 using System.Windows.Forms;
 
+[assembly: Xunit.CollectionBehavior( DisableTestParallelization = true )]
+
 namespace FlashLoader.Tests
 {
 	/// <summary>
