@@ -26,6 +26,11 @@ namespace Toolbox.Tests
 		/// Runs on each dialog before it is confirmed; a test may fill its fields here.
 		/// </summary>
 		public Action<Form> OnDialog = f => { };
+		/// <summary>
+		/// A file dialog gets this name typed in its file name box and is accepted; with none it
+		/// is cancelled.
+		/// </summary>
+		public string FileName;
 		readonly Timer timer = new Timer { Interval = 50 };
 
 		public Toolbox( string product, params string[] moduleData ) : this( "Product = " + product, true, moduleData )
@@ -57,15 +62,24 @@ namespace Toolbox.Tests
 					continue;
 				if ( f.GetType().Assembly == typeof( Form ).Assembly )
 				{
-					Messages.Add( string.Join( " ", f.Controls.Cast<Control>().Select( c => c.Text ).Concat( new[] { f.Text } ) ) );
+					ComboBox name = f.Controls.OfType<ComboBox>().FirstOrDefault( c => c.DropDownStyle == ComboBoxStyle.DropDown );
+					if ( FileName != null && name != null )
+					{
+						name.Text = FileName;
+						f.AcceptButton.PerformClick();
+						continue;
+					}
+					// Mono's message box draws its text, which it keeps in msgbox_text.
+					FieldInfo text = f.GetType().GetField( "msgbox_text", Member );
+					Messages.Add( string.Join( " ", f.Controls.Cast<Control>().Select( c => c.Text ).Concat( new[] { f.Text, text == null ? "" : (string)text.GetValue( f ) } ) ) );
 					f.Close();
 					continue;
 				}
 				OnDialog( f );
-				if ( f.AcceptButton != null )
-					f.AcceptButton.PerformClick();
-				else
-					( (Button)f.GetType().GetField( "buttonProductOk", Member ).GetValue( f ) ).PerformClick();
+				IButtonControl ok = f.AcceptButton ?? (Button)f.GetType().GetField( "buttonProductOk", Member ).GetValue( f );
+				// Clicked after this tick: Mono runs no Tick while one runs, so a message box that
+				// the click shows would stay open.
+				f.BeginInvoke( (Action)ok.PerformClick );
 			}
 		}
 
