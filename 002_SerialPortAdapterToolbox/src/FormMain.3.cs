@@ -763,17 +763,19 @@ namespace Serial_Port_Adapter_Toolbox
                         throw new Exception("Could not set stable clock");
                     }
 
-                    // This reopen runs for every serial type and keeps the no-handshake setting
-                    // made above. For a network link it still touches serialPort and replaces
-                    // serial with that port's stream.
-                    serialPort.Close();
-                    Thread.Sleep(SERIAL_READ_TIMEOUT);
-                    serialPort.Open();                 
-                    serialPort.DtrEnable = true;
-                    serial = serialPort.BaseStream;
-                    serial.ReadTimeout = SERIAL_READ_TIMEOUT;
-                    serial.WriteTimeout = SERIAL_WRITE_TIMEOUT;
-                    Thread.Sleep(SERIAL_READ_TIMEOUT);
+                    // This reopen keeps the no-handshake setting made above. Network links
+                    // skip it, as they skip the first.
+                    if (serialType==SerialTypes.COM)
+                    {
+                        serialPort.Close();
+                        Thread.Sleep(SERIAL_READ_TIMEOUT);
+                        serialPort.Open();                 
+                        serialPort.DtrEnable = true;
+                        serial = serialPort.BaseStream;
+                        serial.ReadTimeout = SERIAL_READ_TIMEOUT;
+                        serial.WriteTimeout = SERIAL_WRITE_TIMEOUT;
+                        Thread.Sleep(SERIAL_READ_TIMEOUT);
+                    }
                 }
                 catch (Exception ex)
                 {

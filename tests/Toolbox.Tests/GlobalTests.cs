@@ -172,8 +172,7 @@ namespace Toolbox.Tests
 		}
 
 		/// <summary>
-		/// Over TCP, Stable Clock ends in an error box after its commands, as its code reopens
-		/// the COM port for every link (see buttonStableClock_Click).
+		/// Over TCP, Stable Clock reopens no COM port, so no error follows its commands.
 		/// </summary>
 		[Fact]
 		public void CtrlShiftPShowsProductionWhoseButtonsReachTheModule()
@@ -187,6 +186,7 @@ namespace Toolbox.Tests
 				toolbox.Click( "buttonStoreFactorySettings" );
 				toolbox.Click( "buttonBackupNvds" );
 				Assert.Equal( new[] { "AT*APPM=1", "AT*AMRS?", "AT*AMRS=57600,8,1,0,2,1,0", "AT*APSCT", "AT*APPM=1", "AT*AMSF", "AT*APPM=1", "AT*AMSB" }, Since( toolbox, 2, 8 ) );
+				Assert.Empty( toolbox.Messages );
 			}
 		}
 
