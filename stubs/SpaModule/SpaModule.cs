@@ -10,18 +10,22 @@
 //   write under its first parameter: AT*ADRDRP=0 answers what AT*ADWDRP=0,... kept.
 //   A factory parameter keeps its last field: AT*APWFP=103,v,1 -> AT*APRFP=103 answers "v,1".
 //   An I2C event write AT*AMWIE=<index>,<size>,<size raw bytes>,1 is read back by
-//   AT*AMRIE=<index> as "\r\n*AMRIE:<index>,<size, 3 digits>,<bytes>\r\nOK\r\n".
+//   AT*AMRIE=<index> as "\r\n*AMRIE:<index>,<size, 3 digits>,<bytes>\r\nOK\r\n"; an event slot
+//   0-5 never written answers the empty event "*AMRIE:<index>,000,".
 //   ATSn=<number> -> OK; ATSn? -> "\r\n<number>\r\nOK\r\n".
 //   AT*TAG without = or ? is an action -> OK. AT*ADDM (any form but ?) -> OK, then data mode:
 //   bytes are not interpreted until the escape sequence (S12 ms of silence, three characters of
-//   code S2, S12 ms of silence), answered with OK.
+//   code S2, S13 ms of silence), answered with OK.
+//   AT*AGB=<addr> (bond) answers the pairing event of the security mode kept by AT*AGSM before
+//   its OK: 5 -> "*AGUPD:<addr>,<passkey>", 6 -> "*AGUCE:<addr>,<passkey>", 7 -> "*AGUPE:<addr>",
+//   the 6-digit passkey computed from the address; AT*AGUPE=/AT*AGUCE= answers are kept.
 //   AT*AGI (first parameter 4: extended, with names), AT*AGDD and AT*AGSCAN answer from the
 //   DEVICE and NETWORK lines of the files given. Anything else, or unbalanced quotes -> ERROR.
 // Usage: SpaModule.exe (--tcp PORT | --pty PATH) [--file FILE]... [--escape CODE] [--guard MS]
 //   FILE: lines KEY=value (# starts a comment): start values such as AILBA=0012F3000001 or
 //   S2=47, keyed ones as ADRDRP,0=<value>; neighbours DEVICE=<address>,<class of device>,<name>;
 //   networks NETWORK=<bssid>,<mode>,<ssid>,<rssi>,<flags>,<security>,<channel>.
-//   --escape and --guard set S2 (47, '/') and S12 (1100). It logs one line per command.
+//   --escape sets S2 (47, '/'); --guard sets S12 and S13 (1100). It logs one line per command.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -45,7 +49,7 @@ namespace SpaModule
 		static readonly Regex Command = new Regex(@"^AT(\*[A-Z][A-Z0-9]*|S\d+)(\?|=(.*))?$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
 		static readonly Regex I2cWrite = new Regex(@"^AT\*AMWIE=(\d+),(\d+),", RegexOptions.IgnoreCase);
 		static readonly Dictionary<string, string> values = new Dictionary<string, string> {
-			{ "S2", "47" }, { "S3", "13" }, { "S4", "10" }, { "S5", "8" }, { "S12", "1100" } };
+			{ "S2", "47" }, { "S3", "13" }, { "S4", "10" }, { "S5", "8" }, { "S12", "1100" }, { "S13", "1100" } };
 		static readonly List<string[]> devices = new List<string[]>(), networks = new List<string[]>();
 		static readonly StringBuilder line = new StringBuilder();
 		static Stream output;
@@ -66,7 +70,7 @@ namespace SpaModule
 					case "--pty": pty = args[i + 1]; break;
 					case "--file": Load(args[i + 1]); break;
 					case "--escape": values["S2"] = args[i + 1]; break;
-					case "--guard": values["S12"] = args[i + 1]; break;
+					case "--guard": values["S12"] = values["S13"] = args[i + 1]; break;
 					default: bad = true; break;
 				}
 			}
@@ -146,7 +150,7 @@ namespace SpaModule
 				if (read == null)
 					read = input.ReadAsync(buf, 0, buf.Length);
 				int guard = Register(12);
-				if (escapes == 3 && !read.Wait(Math.Max(0, guard - (int)(DateTime.Now - last).TotalMilliseconds)))
+				if (escapes == 3 && !read.Wait(Math.Max(0, Register(13) - (int)(DateTime.Now - last).TotalMilliseconds)))
 				{
 					escapes = 0;
 					dataMode = false;
@@ -253,14 +257,17 @@ namespace SpaModule
 			}
 			if (write && Pairs.ContainsValue(tag))
 			{
-				if (!values.TryGetValue(tag + "," + arg, out value))
+				if (!values.TryGetValue(tag + "," + arg, out value) && !(tag == "AMRIE" && Regex.IsMatch(arg, "^[0-5]$")))
 					return null;
+				value = value ?? "";
 				return "\r\n*" + tag + ":" + (tag == "AMRIE" ? arg + "," + value.Length.ToString("D3") + "," : "") + value + Ok;
 			}
 			if (query)
 				return values.TryGetValue(tag, out value) ? "\r\n*" + tag + ":" + value + Ok : null;
 			if (tag == "ADDM")
 				dataMode = true;
+			if (tag == "AGB" && write && arg.Length > 0)
+				return Pairing(values[tag] = arg) + Ok;
 			if (!write || tag == "ADDM")
 				return Ok;
 			if (tag == "AMWIE")
@@ -282,6 +289,22 @@ namespace SpaModule
 			}
 			values[tag] = string.Join(",", fields, 0, count);
 			return Ok;
+		}
+
+		/// <summary>
+		/// The BT 2.1 pairing event of a bond, by the security mode kept: none below mode 5.
+		/// </summary>
+		static string Pairing(string addr)
+		{
+			string mode, passkey = (addr.Aggregate(0L, (sum, c) => (sum * 31 + c) % 1000000)).ToString("D6");
+			values.TryGetValue("AGSM", out mode);
+			switch (mode)
+			{
+				case "5": return "\r\n*AGUPD:" + addr + "," + passkey;
+				case "6": return "\r\n*AGUCE:" + addr + "," + passkey;
+				case "7": return "\r\n*AGUPE:" + addr;
+			}
+			return "";
 		}
 
 		static string Inquiry(bool extended)
