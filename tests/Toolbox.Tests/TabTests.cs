@@ -325,6 +325,11 @@ namespace Toolbox.Tests
 					"checkBoxFeatureMaskLed", true, "checkBoxFeatureMaskDiscovery", true, "comboBoxFeatureMaskId", "1", "radioButtonPowerModeSleep", true );
 				Sent( t, "AT*AMLP=5,1,1", "AT*AMMP=4,1", "AT*AMWFM=1,5,1", "AT*AMPM=2,1" );
 			}
+			using ( Toolbox t = new Toolbox( "WLAN SPA" ) )
+			{
+				RoundTrip( t, "Opt", "textBoxWlanMtu", "1400", "radioButtonPowerModeStop", true );
+				Sent( t, "AT*AMTU=1400,1", "AT*AMPM=3,1" );
+			}
 		}
 
 		[Fact]
@@ -335,6 +340,12 @@ namespace Toolbox.Tests
 				RoundTrip( t, "Misc", "radioButtonMiscAllowCfgOverBtEnable", true, "radioButtonMiscDtrConnection", true, "radioButtonMiscDsrDefault", true,
 					"textBoxWdWriteTimeout", "30", "textBoxWdInactivityTimeout", "60", "textBoxWdConnectTimeout", "90", "checkBoxWdDisconnectReset", true );
 				Sent( t, "AT*ACCB=1,1", "AT*AMDS=2,1,1", "AT*AMWS=30,60,90,1,0,1" );
+			}
+			using ( Toolbox t = new Toolbox( "WLAN SPA" ) )
+			{
+				RoundTrip( t, "Misc", "radioButtonMiscDtrDefault", true, "textBoxWdInactivityTimeout", "60", "comboBoxWlanRegDomain", "2 = FCC",
+					"textBoxWlanGeneralPurposeData", "gp data" );
+				Sent( t, "AT*AMDS=1,1,1", "AT*AMWS=0,60,0,0,0,1", "AT*AMRD=2,1", "AT*AMGD=\"gp data\",1" );
 			}
 		}
 
