@@ -43,12 +43,16 @@ namespace Serial_Port_Adapter_Toolbox
                         otherTabs = new TabPage[] { tabPageZLink, tabPageWlanLink, tabPageWlanNetwork, tabPageWlanService, tabPageIo, tabPageI2c };
                         break;
                 }
+                // Serial, which every product has, stays selected while the others go: Mono
+                // leaves a page blank that a removal selects.
+                tabControlCmd.SelectedTab = tabPageSerial;
                 foreach (TabPage page in otherTabs)
                     tabControlCmd.TabPages.Remove(page);
                 if (!userDefinedEnabled)
                     tabControlCmd.TabPages.Remove(tabPageUser);
                 if (!productionEnabled)
                     tabControlCmd.TabPages.Remove(tabPageProduction);
+                tabControlCmd.SelectedIndex = 0;
 
                 // Groups that only some products have: the Read/Write code skips disabled ones.
                 bool bt = selectedProduct == ProductSelection.Product.BT_SPA || selectedProduct == ProductSelection.Product.BT_IO || selectedProduct == ProductSelection.Product.BT_I2C;

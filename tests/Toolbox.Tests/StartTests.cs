@@ -14,12 +14,13 @@ namespace Toolbox.Tests
 		[Fact]
 		public void StartShowsTheSavedProductsTabs()
 		{
-			using ( Toolbox toolbox = new Toolbox( "Product = BT IO", false ) )
+			using ( Toolbox toolbox = new Toolbox( "Product = WLAN SPA", false ) )
 			{
 				string[] tabs = toolbox.Tabs.TabPages.Cast<TabPage>().Select( p => p.Name ).ToArray();
-				Assert.Contains( "tabPageIo", tabs );
-				Assert.DoesNotContain( "tabPageI2c", tabs );
-				Assert.DoesNotContain( "tabPageWlanLink", tabs );
+				Assert.Equal( "tabPageWlanLink", tabs[ 0 ] );
+				Assert.DoesNotContain( "tabPageBasicSettings", tabs );
+				Assert.DoesNotContain( "tabPageIo", tabs );
+				Assert.True( toolbox.Tabs.SelectedTab.Visible );
 			}
 		}
 
