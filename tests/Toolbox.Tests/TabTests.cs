@@ -67,17 +67,13 @@ namespace Toolbox.Tests
 		}
 
 		/// <summary>
-		/// Shows the button's tab, as a user does before clicking (a hidden button takes no click;
-		/// under Mono the first tab left after FormMain_Load removes others stays hidden until
-		/// another tab is chosen).
+		/// Shows the button's tab, as a user does before clicking (a hidden button takes no click).
 		/// </summary>
 		static void Click( Toolbox t, string button )
 		{
 			Control page = t.Get<Button>( button );
 			while ( !( page is TabPage ) )
 				page = page.Parent;
-			if ( !page.Visible )
-				t.Tabs.SelectedIndex = t.Tabs.TabPages.Count - 1;
 			t.Tabs.SelectedTab = (TabPage)page;
 			t.Click( button );
 		}
