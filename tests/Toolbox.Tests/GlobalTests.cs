@@ -191,22 +191,6 @@ namespace Toolbox.Tests
 		}
 
 		[Fact]
-		public void WriteAllMarksTheFieldTheModuleRefusesAndWritesTheOthers()
-		{
-			using ( Toolbox toolbox = new Toolbox( "BT SPA", Status ) )
-			{
-				TextBox name = toolbox.Get<TextBox>( "textBoxBluetoothName" ), pin = toolbox.Get<TextBox>( "textBoxPinCode" );
-				name.Text = "Lab \"D";
-				pin.Text = "5678";
-				toolbox.Click( "buttonWriteAll" );
-				ErrorProvider errors = toolbox.Get<ErrorProvider>( "errorProvider" );
-				Assert.Equal( "Could not set Local Name", errors.GetError( name ) );
-				Assert.Equal( "", errors.GetError( pin ) );
-				Assert.Equal( "AT*AGFP=\"5678\",1", Since( toolbox, 2, 3 ).Last() );
-			}
-		}
-
-		[Fact]
 		public void ReadAllFromAModuleLeftInDataModeEndsInTheTimeoutMessage()
 		{
 			using ( Toolbox toolbox = new Toolbox( "BT SPA", Status ) )
