@@ -630,9 +630,9 @@ namespace Serial_Port_Adapter_Toolbox {
             this.textBoxWlanHostName.Text = null;
             this.textBoxWlanPrimaryDns.Text = null;
             this.textBoxWlanSecondaryDns.Text = null;
-            // Only these two DHCP buttons are reset here.
             this.radioButtonWlanDhcpDisable.Checked = false;
             this.radioButtonWlanDhcpClient.Checked = false;
+            this.radioButtonWlanDhcpServer.Checked = false;
 
             foreach (Control control in this.tabPageWlanNetwork.Controls) {
                 this.ClearErrors(control);

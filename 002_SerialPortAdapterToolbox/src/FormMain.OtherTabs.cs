@@ -33,6 +33,12 @@ namespace Serial_Port_Adapter_Toolbox
 
         #region I2C
         /// <summary>
+        /// The event whose text the text box shows now, -1 for none, so a switch can keep the
+        /// text in the event being left.
+        /// </summary>
+        private int i2cEventIndex = -1;
+
+        /// <summary>
         /// An event is written in the shape AT*AMRIE reads it back: AT*AMWIE=&lt;event&gt;,
         /// &lt;byte count&gt;,&lt;event text&gt;,1.
         /// </summary>
@@ -138,6 +144,7 @@ namespace Serial_Port_Adapter_Toolbox
             {
                 i2cEvent[i].evtLen = -1;
             }
+            i2cEventIndex = -1;
             comboBoxI2cEvent.SelectedIndex = -1;
             textBoxI2cEvent.Text = null;
             textBoxI2cTimerEventPeriod.Text = null;
@@ -151,11 +158,14 @@ namespace Serial_Port_Adapter_Toolbox
         }
 
         /// <summary>
-        /// Shows the chosen event's text; an unread event shows nothing.
+        /// Keeps the text box in the event being left and shows the chosen event's text; an
+        /// unread event shows nothing.
         /// </summary>
         private void comboBoxI2cEvent_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int i = comboBoxI2cEvent.SelectedIndex;
+            if (i2cEventIndex >= 0)
+                i2cEvent[i2cEventIndex].evtLen = utf8.GetBytes(textBoxI2cEvent.Text, 0, textBoxI2cEvent.Text.Length, i2cEvent[i2cEventIndex].evt, 0);
+            int i = i2cEventIndex = comboBoxI2cEvent.SelectedIndex;
             if (i >= 0 && i2cEvent[i].evtLen >= 0)
             {
                 textBoxI2cEvent.Text = utf8.GetString(i2cEvent[i].evt, 0, i2cEvent[i].evtLen);

@@ -191,6 +191,9 @@ namespace Toolbox.Tests
 				RoundTrip( t, "WlanNetwork", "textBoxWlanIpAddr", "192.168.5.20", "textBoxWlanNetmask", "255.255.255.0", "textBoxWlanGateway", "192.168.5.1",
 					"radioButtonWlanDhcpDisable", true, "textBoxWlanHostName", "tabhost", "textBoxWlanPrimaryDns", "192.168.5.2", "textBoxWlanSecondaryDns", "192.168.5.3" );
 				Sent( t, "AT*ANIP=192.168.5.20,255.255.255.0,192.168.5.1,1", "AT*ANDHCP=0,1", "AT*ANHN=\"tabhost\",1", "AT*ANDNS=192.168.5.2,192.168.5.3,1" );
+				Put( t.Get<Control>( "radioButtonWlanDhcpServer" ), true );
+				Press( t, "WlanNetwork", "Clear" );
+				Assert.Equal( "False", State( t, "radioButtonWlanDhcpServer" ) );
 			}
 		}
 
@@ -285,7 +288,6 @@ namespace Toolbox.Tests
 				ComboBox index = t.Get<ComboBox>( "comboBoxI2cEvent" );
 				index.SelectedIndex = 1;
 				t.Get<TextBox>( "textBoxI2cEvent" ).Text = "evt one";
-				Click( t, "buttonI2cWrite" );
 				index.SelectedIndex = 3;
 				t.Get<TextBox>( "textBoxI2cEvent" ).Text = "evt three";
 				RoundTrip( t, "I2c", "radioButtonI2cClock400", true, "checkBoxI2cEnableTime", true,
