@@ -1809,7 +1809,8 @@ namespace FlashLoader
 		{
 		 	openFileDialogFirmware.FileName = null;
 		 		 	
-		 	Directory.SetCurrentDirectory( pathFirmware[platform] );
+		 	if ( Directory.Exists( pathFirmware[platform] ) )
+		 		Directory.SetCurrentDirectory( pathFirmware[platform] );
 		 
 		 	openFileDialogFirmware.InitialDirectory = pathFirmware[platform];
 		}
@@ -1830,7 +1831,8 @@ namespace FlashLoader
 		
 		if ( !string.IsNullOrEmpty( pathFactorySettings[platform] ) )
 		{
-		 	Directory.SetCurrentDirectory( pathFactorySettings[platform] );
+		 	if ( Directory.Exists( pathFactorySettings[platform] ) )
+		 		Directory.SetCurrentDirectory( pathFactorySettings[platform] );
 		 
 		 	openFileDialogFactorySettings.InitialDirectory = pathFactorySettings[platform];
 		}
@@ -3155,7 +3157,7 @@ namespace FlashLoader
 			// 
 			this.comboBoxFactorySettings.FormattingEnabled = true;
 			this.comboBoxFactorySettings.Location = new System.Drawing.Point(120, 133);
-			this.comboBoxFactorySettings.MaxLength = 2;
+			this.comboBoxFactorySettings.MaxLength = 0;
 			this.comboBoxFactorySettings.Name = "comboBoxFactorySettings";
 			this.comboBoxFactorySettings.Size = new System.Drawing.Size(550, 21);
 			this.comboBoxFactorySettings.TabIndex = 0;
@@ -3165,7 +3167,7 @@ namespace FlashLoader
 			// 
 			this.comboBoxFirmware.FormattingEnabled = true;
 			this.comboBoxFirmware.Location = new System.Drawing.Point(120, 102);
-			this.comboBoxFirmware.MaxLength = 10;
+			this.comboBoxFirmware.MaxLength = 0;
 			this.comboBoxFirmware.Name = "comboBoxFirmware";
 			this.comboBoxFirmware.Size = new System.Drawing.Size(550, 21);
 			this.comboBoxFirmware.TabIndex = 0;

@@ -216,7 +216,7 @@ namespace Serial_Port_Adapter_Toolbox {
             // 
             this.radioButtonMasterSlavePolicyNone.Location = new System.Drawing.Point(6, 16);
             this.radioButtonMasterSlavePolicyNone.Name = "radioButtonMasterSlavePolicyNone";
-            this.radioButtonMasterSlavePolicyNone.Size = new System.Drawing.Size(I2C_MAX_EVENT_LEN, 24);
+            this.radioButtonMasterSlavePolicyNone.Size = new System.Drawing.Size(96, 24);
             this.radioButtonMasterSlavePolicyNone.TabIndex = 0;
             this.radioButtonMasterSlavePolicyNone.TabStop = true;
             this.radioButtonMasterSlavePolicyNone.Text = "Don\'t Care";

@@ -267,6 +267,7 @@ namespace Serial_Port_Adapter_Toolbox
                     if (comboBoxWlanRegDomain.SelectedIndex < 0)
                     {
                         regDomainIndex = comboBoxWlanRegDomain.Text.Trim();
+                        success = true;
                     }
                     // COMBO BOX CHOICE
                     else
@@ -274,9 +275,6 @@ namespace Serial_Port_Adapter_Toolbox
                         success = GetFirstInt(comboBoxWlanRegDomain.Text.Trim(), out regDomainIndex);
                     }
 
-                    // success still holds the result of the last write if the typed branch was
-                    // taken, so an earlier failure in this method can block this command and clear
-                    // the field.
                     if (success)
                     {
                         command = string.Format("AT*AMRD={0},1\r", regDomainIndex);
@@ -892,6 +890,7 @@ namespace Serial_Port_Adapter_Toolbox
                     if (comboBoxWlanEncryption.SelectedIndex < 0)
                     {
                         encIndex = comboBoxWlanEncryption.Text.Trim();
+                        success = true;
                     }
                     // COMBO BOX CHOICE
                     else
@@ -934,6 +933,7 @@ namespace Serial_Port_Adapter_Toolbox
                     if (comboBoxWlanActiveKey.SelectedIndex < 0)
                     {
                         actIdIndex = comboBoxWlanActiveKey.Text.Trim();
+                        success = true;
                     }
                     // COMBO BOX CHOICE
                     else
@@ -959,7 +959,7 @@ namespace Serial_Port_Adapter_Toolbox
                 string keyIndex = null;
                 // keyAry stays at -1 unless the index parses; int.Parse throws on a null or
                 // non-numeric index, the empty catch swallows that, and success stays false so no
-                // key is sent and no error is shown.
+                // key is sent and the key index is marked.
                 int keyAry = -1;
 
                 // PUT TEXTED KEYS INTO KEY ARRAY
@@ -997,6 +997,10 @@ namespace Serial_Port_Adapter_Toolbox
                         }
                     }
                     catch { }
+                    if (!success)
+                    {
+                        errorProvider.SetError(comboBoxWlanKeyIndex, "Could not set Key");
+                    }
                     
                     // SEND KEY(S)
                     if (success)
@@ -1045,6 +1049,7 @@ namespace Serial_Port_Adapter_Toolbox
                     if (comboBoxWlanChannel.SelectedIndex < 0)
                     {
                         chIndex = comboBoxWlanChannel.Text.Trim();
+                        success = true;
                     }
                     // COMBO BOX CHOICE
                     else
@@ -1073,6 +1078,7 @@ namespace Serial_Port_Adapter_Toolbox
                     if (comboBoxWlanOperationalMode.SelectedIndex < 0)
                     {
                         opModeIndex = comboBoxWlanOperationalMode.Text.Trim();
+                        success = true;
                     }
                     // COMBO BOX CHOICE
                     else
@@ -1105,6 +1111,7 @@ namespace Serial_Port_Adapter_Toolbox
                     if (comboBoxWlanDataRate.SelectedIndex < 0)
                     {
                         dRateIndex = comboBoxWlanDataRate.Text.Trim();
+                        success = true;
                     }
                     // COMBO BOX CHOICE
                     else
@@ -1122,8 +1129,6 @@ namespace Serial_Port_Adapter_Toolbox
                         success = spa.Write(stream, command, out resp);
                     }
 
-                    // As with the other combos, a typed value skips GetFirstInt, so success here
-                    // can still be false from an earlier section.
                     if (!success)
                     {
                         comboBoxWlanDataRate.Text = null;

@@ -180,12 +180,12 @@ namespace Serial_Port_Adapter_Toolbox
         /// </summary>
         public void Write(Stream stream, string command)
         {
-            int count = utf8.GetByteCount(command);
             if (CR != '\r' || LF != '\n')
             {
                 command = command.Replace('\n', LF);
                 command = command.Replace('\r', CR);
             }
+            int count = utf8.GetByteCount(command);
             FileStream fstr = stream as FileStream;
             if (fstr == null)
             {
@@ -213,14 +213,14 @@ namespace Serial_Port_Adapter_Toolbox
             bool retOk = false;
             bool respFinished = false;
             int i = 0, nChars1 = 0;
-            // The byte count is taken before the end-of-line characters are replaced.
-            int count = utf8.GetByteCount(command);
             respons = "";
             if (this.CR != '\r' || this.LF != '\n')
             {
                 command = command.Replace('\n', LF);
                 command = command.Replace('\r', CR);
             }
+            // The byte count is taken after the end-of-line characters are replaced.
+            int count = utf8.GetByteCount(command);
             FileStream fstr = stream as FileStream;
             byte[] ch = new byte[count];
             utf8.GetBytes(command, 0, command.Length, ch, 0);
@@ -340,12 +340,12 @@ namespace Serial_Port_Adapter_Toolbox
             postBuf = null;
             nBytes = 0;
             string command = string.Format("AT*AMRIE={0}\r", evt);
-            int count = utf8.GetByteCount(command);
             if (CR != '\r' || LF != '\n')
             {
                 command = command.Replace('\n', LF);
                 command = command.Replace('\r', CR);
             }
+            int count = utf8.GetByteCount(command);
             FileStream fstr = stream as FileStream;
             byte[] ch = new byte[count];
             utf8.GetBytes(command, 0, command.Length, ch, 0);
@@ -398,16 +398,22 @@ namespace Serial_Port_Adapter_Toolbox
                 {
                     this.OnRead(this, preBuf);
                 }
+                if (commaCount < 2)
+                {
+                    throw new Exception("Timeout");
+                }
                 // The loop stopped with the second comma as the last byte, so the size is the
                 // three characters before it. For example, a header ending ":3,012," gives "012",
                 // which is 12 bytes. This uses a byte count as a string index, which only matches
                 // when the header is single-byte text.
                 string size = preBuf.Substring(this.nBytes - 4, 3);
+                bool sizeRead = false;
                 try
                 {
-                    // If the size text does not parse, nBytes stays 0 and the payload step reads
-                    // nothing.
+                    // If the size text does not parse, nBytes stays 0, the payload step reads
+                    // nothing and the event fails once the rest of the reply is read.
                     nBytes = int.Parse(size);
+                    sizeRead = true;
                 }
                 catch
                 {
@@ -469,7 +475,7 @@ namespace Serial_Port_Adapter_Toolbox
                         }
                         if (postBuf.IndexOf(ok) != -1)
                         {
-                            retOk = true;
+                            retOk = sizeRead;
                             respFinished = true;
                         }
                         else if (postBuf.IndexOf(error) != -1)
@@ -517,13 +523,13 @@ namespace Serial_Port_Adapter_Toolbox
                 command = "AT*AGI=2,4,0\r";
             else
 	            command = "AT*AGI=4,4,0\r";
-            int count = utf8.GetByteCount(command);
-            byte[] buffer = new byte[count];
             if (CR != '\r' || LF != '\n')
             {
                 command = command.Replace('\n', LF);
                 command = command.Replace('\r', CR);
             }
+            int count = utf8.GetByteCount(command);
+            byte[] buffer = new byte[count];
             utf8.GetBytes(command, 0, command.Length, buffer, 0);
             Write(stream, buffer, buffer.Length);
             stream.Flush();
@@ -590,10 +596,10 @@ namespace Serial_Port_Adapter_Toolbox
                 // can happen when end-of-line mapping changed the string.
                 if (!edm && this.OnRead != null)
                 {
-                    respons = this.utf8.GetString(this.buf, 0, this.nBytes);
-                    if (respons.Length > this.nChars)
+                    string raw = this.utf8.GetString(this.buf, 0, this.nBytes);
+                    if (raw.Length > this.nChars)
                     {
-                        this.OnRead(this, respons.Substring(nChars, respons.Length - nChars));
+                        this.OnRead(this, raw.Substring(nChars, raw.Length - nChars));
                     }
                 }
                 string[] delimiter = { "*AGI:" };
@@ -632,14 +638,14 @@ namespace Serial_Port_Adapter_Toolbox
             string[] delimiter = { "\r\n*AGDD:", "\r\nOK\r\n" };
             string[] responseStr = null;
             int nrOfDevices = 0;
-            int count = utf8.GetByteCount(command);
-            byte[] buffer = new byte[count];
             int nrOfErrResponse = 0;
             if (CR != '\r' || LF != '\n')
             {
                 command = command.Replace('\n', LF);
                 command = command.Replace('\r', CR);
             }
+            int count = utf8.GetByteCount(command);
+            byte[] buffer = new byte[count];
             utf8.GetBytes(command, 0, command.Length, buffer, 0);
             Write(stream, buffer, buffer.Length);
             stream.Flush();
@@ -700,8 +706,8 @@ namespace Serial_Port_Adapter_Toolbox
                         nrOfDevices = int.Parse(responseStr[1]);
                         if (nrOfDevices > 0)
                         {
-                            // A count of 0 finishes at once. Otherwise later passes split on the
-                            // per-device marker.
+                            // A count of 0 finishes at once. Otherwise this pass and later ones
+                            // split on the per-device marker.
                             delimiter = new string[] { "*AGDDE:" }; //Use delimiter based on complete device info
                         }
                         else
@@ -709,7 +715,7 @@ namespace Serial_Port_Adapter_Toolbox
                             respFinished = true;
                         }
                     }
-                    else if (retOk)
+                    if (retOk && !respFinished)
                     {
                         retOk = true;
                         // Empty pieces are dropped, so element 0 is the text before the first
@@ -775,14 +781,14 @@ namespace Serial_Port_Adapter_Toolbox
             bool respFinished = false;
             string respons = null;
             string command = "AT*AGSCAN?\r";
-            int count = utf8.GetByteCount(command);
-            byte[] buffer = new byte[count];
             int nrOfErrResponse = 0;
             if (CR != '\r' || LF != '\n')
             {
                 command = command.Replace('\n', LF);
                 command = command.Replace('\r', CR);
             }
+            int count = utf8.GetByteCount(command);
+            byte[] buffer = new byte[count];
             utf8.GetBytes(command, 0, command.Length, buffer, 0);
             Write(stream, buffer, buffer.Length);
             stream.Flush();
@@ -841,12 +847,12 @@ namespace Serial_Port_Adapter_Toolbox
             {
                 if (this.OnRead != null)
                 {
-                    // The entries are taken from the raw buffer again, so the split runs on text
-                    // where CR/LF has not been mapped.
-                    respons = this.utf8.GetString(this.buf, 0, this.nBytes);
-                    if (respons.Length > this.nChars)
+                    // The raw buffer is read again for OnRead alone, so the split below still
+                    // runs on the text where CR/LF has been mapped.
+                    string raw = this.utf8.GetString(this.buf, 0, this.nBytes);
+                    if (raw.Length > this.nChars)
                     {
-                        this.OnRead(this, respons.Substring(nChars, respons.Length - nChars));
+                        this.OnRead(this, raw.Substring(nChars, raw.Length - nChars));
                     }
                 }
                 string[] delimiter = { "*AGSCAN:" };

@@ -454,7 +454,18 @@ namespace Serial_Port_Adapter_Toolbox
                 sw.Close();
                 fs.Close();
             }
-            catch { }
+            catch
+            {
+                // A failed write still releases the file; closing it may fail the same way.
+                try
+                {
+                    if (sw != null)
+                        sw.Close();
+                    if (fs != null)
+                        fs.Close();
+                }
+                catch { }
+            }
         }
         #endregion read/write...
     }

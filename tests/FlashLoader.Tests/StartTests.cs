@@ -105,6 +105,15 @@ namespace FlashLoader.Tests
 				Assert.Equal( "/fw/5.bin", firmware.Items[ 0 ] );
 				Assert.DoesNotContain( "/fw/10.bin", firmware.Items.Cast<string>() );
 			}
+			// A saved folder that is gone, such as a removed drive, still lets browse open its dialog.
+			using ( FlashLoader form = Start( "[PATH FIRMWARE BT 310]\n/gone/fw\n\n[PATH FACTORY SETTINGS BT 310]\n/gone/fs\n" ) )
+			using ( Timer cancel = new Timer { Interval = 200 } )
+			{
+				cancel.Tick += ( s, e ) => { foreach ( Form dialog in Application.OpenForms.Cast<Form>().Where( f => f.Modal ).ToArray() ) dialog.Close(); };
+				cancel.Start();
+				Ui.Call( form, "buttonBrowseFirmware_Click", form, System.EventArgs.Empty );
+				Ui.Call( form, "buttonBrowseFactorySettings_Click", form, System.EventArgs.Empty );
+			}
 		}
 
 		[Fact]

@@ -181,6 +181,20 @@ namespace Toolbox.Tests
 				Assert.Equal( "3 = TKIP", State( t, "comboBoxWlanEncryption" ) );
 				Assert.Empty( t.Messages );
 			}
+			// Typed values after a refused write are still sent; a key without a key index is marked.
+			using ( Toolbox t = new Toolbox( "WLAN SPA" ) )
+			{
+				t.Get<ComboBox>( "comboBoxWlanAuthentication" ).Text = "2\"";
+				t.Get<ComboBox>( "comboBoxWlanEncryption" ).Text = "4";
+				t.Get<TextBox>( "textBoxWlanKey" ).Text = "secret";
+				t.Get<ComboBox>( "comboBoxWlanKeyIndex" ).Text = "";
+				t.Get<ComboBox>( "comboBoxWlanChannel" ).Text = "36";
+				Press( t, "WlanLink", "Write" );
+				Sent( t, "AT*AGEM=4,1", "AT*AGCH=36,1" );
+				ErrorProvider errors = t.Get<ErrorProvider>( "errorProvider" );
+				Assert.Equal( "Could not set Key", errors.GetError( t.Get<ComboBox>( "comboBoxWlanKeyIndex" ) ) );
+				Assert.Equal( "4 36", State( t, "comboBoxWlanEncryption" ) + " " + State( t, "comboBoxWlanChannel" ) );
+			}
 		}
 
 		[Fact]
@@ -238,6 +252,12 @@ namespace Toolbox.Tests
 				Assert.Equal( "0012F3000003 Adapter B", State( t, "textBoxClientBdAddr" ) + " " + State( t, "textBoxClientName" ) );
 				Sent( t, "AT*AGI=2,4,0", "AT*AGI=4,4,0", "AT*AGDD=2,4" );
 				Assert.Empty( t.Messages );
+			}
+			// Replies whose line feed is another character (File > Settings and ATS4) give the same devices.
+			using ( Toolbox t = new Toolbox( "Product = BT SPA\nResponse Formatting = 11", true, "S4=11", "DEVICE=0012F3000002,5A020C,Phone A" ) )
+			{
+				Click( t, "buttonClientInquiry" );
+				Assert.Equal( new object[] { "0012F3000002,5A020C" }, t.Get<ComboBox>( "comboBoxClientInquiryResult" ).Items.Cast<object>() );
 			}
 		}
 
@@ -344,6 +364,15 @@ namespace Toolbox.Tests
 				RoundTrip( t, "Misc", "radioButtonMiscDtrDefault", true, "textBoxWdInactivityTimeout", "60", "comboBoxWlanRegDomain", "2 = FCC",
 					"textBoxWlanGeneralPurposeData", "gp data" );
 				Sent( t, "AT*AMDS=1,1,1", "AT*AMWS=0,60,0,0,0,1", "AT*AMRD=2,1", "AT*AMGD=\"gp data\",1" );
+			}
+			// A typed regulatory domain is sent after a refused watchdog write.
+			using ( Toolbox t = new Toolbox( "WLAN SPA" ) )
+			{
+				t.Get<TextBox>( "textBoxWdInactivityTimeout" ).Text = "6\"";
+				t.Get<ComboBox>( "comboBoxWlanRegDomain" ).Text = "2";
+				Press( t, "Misc", "Write" );
+				Sent( t, "AT*AMRD=2,1" );
+				Assert.Equal( "2", State( t, "comboBoxWlanRegDomain" ) );
 			}
 		}
 
