@@ -3,10 +3,10 @@
 # that does not exist yet is made to point the connection at it; click Connect, then OK.
 set -e
 cd "$(dirname "$0")/../.."
-dotnet build -v q 002_SerialPortAdapterToolbox/src >/dev/null && dotnet build -v q stubs/SpaModule >/dev/null
-ini=002_SerialPortAdapterToolbox/src/bin/Debug/net48/Toolbox.ini
+dotnet build -v q SerialPortAdapterToolbox/src >/dev/null && dotnet build -v q stubs/SpaModule >/dev/null
+ini=SerialPortAdapterToolbox/src/bin/Debug/net48/Toolbox.ini
 [ -e $ini ] || printf 'Serial = TCP\nAddress = 127.0.0.1\nPort = 47623\n' > $ini
 mono stubs/SpaModule/bin/Debug/net48/SpaModule.exe --tcp 47623 --file stubs/SpaModule/module.txt "$@" &
 M=$!
 trap 'kill $M' EXIT
-MONO_IOMAP=all mono 002_SerialPortAdapterToolbox/src/bin/Debug/net48/SerialPortAdapterToolbox.exe
+MONO_IOMAP=all mono SerialPortAdapterToolbox/src/bin/Debug/net48/SerialPortAdapterToolbox.exe
