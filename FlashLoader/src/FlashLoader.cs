@@ -336,7 +336,7 @@ namespace FlashLoader
 		if ( buf[0] == ':' )	// OK		
 		{
 			int cnt_pck;
-			int tmp_size;
+			int dotInterval;
 			
 			cnt_pck = 0;
 			
@@ -344,11 +344,11 @@ namespace FlashLoader
 			// 115200 baud and one per 10 KB otherwise.
 			if ( serialPort.BaudRate < 115200)
 			{
-				tmp_size = 5; // how often a '.' is printed
+				dotInterval = 5; // how often a '.' is printed
 			}
 			else
 			{
-				tmp_size = 10; // how often a '.' is printed
+				dotInterval = 10; // how often a '.' is printed
 			}
 			
 			do	// flashing data
@@ -370,7 +370,7 @@ namespace FlashLoader
 						
 					cnt_pck++;
 					
-					if( (cnt_pck % tmp_size) == 0 )
+					if( (cnt_pck % dotInterval) == 0 )
 					{
 						writeStatus( "." );
 					}
@@ -438,7 +438,6 @@ namespace FlashLoader
         uint crcLoader = 0;
         uint crcExp = 0;
         ushort crcTmp = 0;
-        string crcTmpStr = null;        
 
 		flush_read( buf );
 		
@@ -486,8 +485,7 @@ namespace FlashLoader
         {
             // The first eight reply bytes are parsed as hex text, so "0001A2F3" gives 0x0001A2F3.
             // If parsing fails, crcLoader stays 0 and the comparison below decides the result.
-            crcTmpStr = utf8.GetString( buf, 0, 8 );
-            crcLoader = UInt32.Parse( crcTmpStr , System.Globalization.NumberStyles.HexNumber );
+            crcLoader = UInt32.Parse( utf8.GetString( buf, 0, 8 ), System.Globalization.NumberStyles.HexNumber );
         }
         catch
         {
@@ -512,13 +510,13 @@ namespace FlashLoader
 			    // uint sum wraps at 2^32.
 			    crcTmp = ( ushort )( ( 0x000000FF & buf[0] ) | ( 0x0000FF00 & ( ( ( ushort )buf[1] ) << 8 ) ) );
 			    
-			    crcExp += ( uint )crcTmp;
+			    crcExp += crcTmp;
 			}
 			else if ( temp == 1 )
 			{
                 crcTmp = ( ushort )( 0x000000FF & buf[0] );
 			    
-			    crcExp += ( uint )crcTmp;
+			    crcExp += crcTmp;
 			}
 
         }
@@ -1112,12 +1110,12 @@ namespace FlashLoader
 			inBuf[0] = Convert.ToByte('B');
 			inBuf[1] = Convert.ToByte('V');
 			inBuf[2] = Convert.ToByte('4');
-			inBuf[3] = (byte)0x01; // Resource Type 01 is Flash
+			inBuf[3] = 0x01; // Resource Type 01 is Flash
 			// The length goes out as 24 bits, high byte first, so a 0x012345-byte file is sent as
 			// 01 23 45. Only the low 24 bits of a longer length are sent.
-			inBuf[4] = (byte)((fileLength >> 16) & (int)0xFF);
-			inBuf[5] = (byte)((fileLength >> 8) & (int)0xFF);
-			inBuf[6] = (byte)((fileLength >> 0) & (int)0xFF);
+			inBuf[4] = (byte)((fileLength >> 16) & 0xFF);
+			inBuf[5] = (byte)((fileLength >> 8) & 0xFF);
+			inBuf[6] = (byte)((fileLength >> 0) & 0xFF);
 			// The address goes out high byte first, so 0x08008000 becomes 08 00 80 00.
 			inBuf[7] = (byte)((address >> 24) & 0xFF);
 			inBuf[8] = (byte)((address >> 16) & 0xFF);
@@ -1282,11 +1280,11 @@ namespace FlashLoader
         bool endOfFw = false;
 		int len = 0;
 		int temp;
-		int temp_len = 0;
+		int packetLength = 0;
 		int sentLength = 0;
 		int fileLength = 0;
 		// The buffer is sized to packetSize, so no packet exceeds the size the module asked for.
-		byte[] tempInBuf = new byte[packetSize];
+		byte[] packet = new byte[packetSize];
 		byte[] inBuf = new byte[3];
 
         fileLength = ( int )fs.Length;
@@ -1294,11 +1292,11 @@ namespace FlashLoader
 		writeStatus("Flash Firmware (size " + fileLength + ")...");
 		
 		// The first packet is read before the loop, so a NAK can send the same bytes again.
-		temp_len = fs.Read( tempInBuf, 0, packetSize );
+		packetLength = fs.Read( packet, 0, packetSize );
 
 		while ( (endOfFw == false) && (abort != true) )
 		{
-			serialPort.Write( tempInBuf, 0, temp_len );
+			serialPort.Write( packet, 0, packetLength );
 
 			temp = 0;
 			len = 0;
@@ -1331,7 +1329,7 @@ namespace FlashLoader
 						// same buffer and length go out again, and a ',' is printed.
 						if ( inBuf[0] == 65 && inBuf[1] == 67 && inBuf[2] == 75 ) // answer "ACK"
 						{
-							sentLength += temp_len;
+							sentLength += packetLength;
 
 							// The download is complete only when the acknowledged total equals the
 							// file length. A 3000-byte file with 1024-byte packets goes out as
@@ -1343,7 +1341,7 @@ namespace FlashLoader
 							}
 							else
 							{
-								temp_len = fs.Read( tempInBuf, 0, packetSize );
+								packetLength = fs.Read( packet, 0, packetSize );
 							}
 						}
 						else if ( inBuf[0] == 78 && inBuf[1] == 65 && inBuf[2] == 75 ) // answer "NAK"
@@ -1420,9 +1418,9 @@ namespace FlashLoader
 					// The module sends its checksum high byte first, so 00 01 02 03 gives
 					// 0x00010203.
 					firmwareCrcRead = (uint)( ( 0x000000FF & inBuf[3] ) );
-					firmwareCrcRead += (uint)( ( 0x0000FF00 & ( ( ( uint )inBuf[2] ) << 8 ) ) );
-					firmwareCrcRead += (uint)( ( 0x00FF0000 & ( ( ( uint )inBuf[1] ) << 16 ) ) );
-					firmwareCrcRead += (uint)( ( 0xFF000000 & ( ( ( uint )inBuf[0] ) << 24 ) ) );
+					firmwareCrcRead += ( 0x0000FF00 & ( ( ( uint )inBuf[2] ) << 8 ) );
+					firmwareCrcRead += ( 0x00FF0000 & ( ( ( uint )inBuf[1] ) << 16 ) );
+					firmwareCrcRead += ( 0xFF000000 & ( ( ( uint )inBuf[0] ) << 24 ) );
 						
 					endOfCrc = true;
 				}
@@ -1467,8 +1465,8 @@ namespace FlashLoader
 	/// </summary>
 	bool flashBt411()
 	{
-        byte[] tempInBuf = new byte[1024];
-        bool resetOk = false;
+        byte[] flushBuf = new byte[1024];
+        bool flashOk = false;
 		FileStream fs = null;
 		int packetSize = 0;
 
@@ -1478,18 +1476,18 @@ namespace FlashLoader
 
 			writeStatus("Reset Module" + Environment.NewLine);
 
-            flush_read( tempInBuf );  
+            flush_read( flushBuf );  
 
-			resetOk = sendAU3();
+			flashOk = sendAU3();
 			
-			if ( (resetOk == true) && ( abort != true ) )
-				resetOk = sendBV4(fs, 0x08008000, ref packetSize);
+			if ( (flashOk == true) && ( abort != true ) )
+				flashOk = sendBV4(fs, 0x08008000, ref packetSize);
 
-			if ( (resetOk == true) && ( abort != true ) )
-				resetOk = downloadFw(fs, packetSize);
+			if ( (flashOk == true) && ( abort != true ) )
+				flashOk = downloadFw(fs, packetSize);
 
-			if ( (resetOk == true) && ( abort != true ) )
-				resetOk = checkCrc(fs);
+			if ( (flashOk == true) && ( abort != true ) )
+				flashOk = checkCrc(fs);
 			
             fs.Close();
          }
@@ -1504,7 +1502,7 @@ namespace FlashLoader
             }
          }
 		 
-		return resetOk;
+		return flashOk;
 	}
 	
 	
@@ -2398,9 +2396,7 @@ namespace FlashLoader
                             {
                                 if ( !string.IsNullOrEmpty( str ) )
                                 {
-                                   // Path sections use indexes 0 to 3, the values of BT_310,
-                                   // BT_333, BT_411 and Z_311.
-                                   pathFirmware[0] = str;
+                                   pathFirmware[BT_310] = str;
                                 }
                             }
                             break;
@@ -2409,7 +2405,7 @@ namespace FlashLoader
                             {
                                 if ( !string.IsNullOrEmpty( str ) )
                                 {
-                                   pathFirmware[1] = str;
+                                   pathFirmware[BT_333] = str;
                                 }
                             }
                             break;
@@ -2418,7 +2414,7 @@ namespace FlashLoader
                             {
                                 if ( !string.IsNullOrEmpty( str ) )
                                 {
-                                   pathFirmware[2] = str;
+                                   pathFirmware[BT_411] = str;
                                 }
                             }
                             break;
@@ -2427,7 +2423,7 @@ namespace FlashLoader
                             {
                                 if ( !string.IsNullOrEmpty( str ) )
                                 {
-                                   pathFirmware[3] = str;
+                                   pathFirmware[Z_311] = str;
                                 }
                             }
                             break;
@@ -2474,7 +2470,7 @@ namespace FlashLoader
                             {
                                 if ( !string.IsNullOrEmpty( str ) )
                                 {
-                                   pathFactorySettings[0] = str;
+                                   pathFactorySettings[BT_310] = str;
                                 }
                             }
                             break;
@@ -2483,7 +2479,7 @@ namespace FlashLoader
                             {
                                 if ( !string.IsNullOrEmpty( str ) )
                                 {
-                                   pathFactorySettings[1] = str;
+                                   pathFactorySettings[BT_333] = str;
                                 }
                             }
                             break;
@@ -2492,7 +2488,7 @@ namespace FlashLoader
                             {
                                 if ( !string.IsNullOrEmpty( str ) )
                                 {
-                                   pathFactorySettings[2] = str;
+                                   pathFactorySettings[BT_411] = str;
                                 }
                             }
                             break;
@@ -2501,7 +2497,7 @@ namespace FlashLoader
                             {
                                 if ( !string.IsNullOrEmpty( str ) )
                                 {
-                                   pathFactorySettings[3] = str;
+                                   pathFactorySettings[Z_311] = str;
                                 }
                             }
                             break;
@@ -2548,7 +2544,6 @@ namespace FlashLoader
         StreamWriter sw = null;
         
         string path = System.Windows.Forms.Application.StartupPath;
-        string str = null;
         
         try
         {
@@ -2557,8 +2552,7 @@ namespace FlashLoader
             sw = new StreamWriter( fs );
             
             sw.WriteLine( "[PLATFORM]" );
-            str = whatPlatformIsSelected();
-            sw.WriteLine( str );
+            sw.WriteLine( whatPlatformIsSelected() );
             sw.WriteLine( "" );
             
             sw.WriteLine( "[COM]" );
@@ -2601,33 +2595,33 @@ namespace FlashLoader
             
             sw.WriteLine( "[PATH FIRMWARE BT 310]" );
             
-            if ( !string.IsNullOrEmpty( pathFirmware[0] ) )
+            if ( !string.IsNullOrEmpty( pathFirmware[BT_310] ) )
             {
-                sw.WriteLine( pathFirmware[0] );
+                sw.WriteLine( pathFirmware[BT_310] );
             }
             sw.WriteLine( "" );
             
             sw.WriteLine( "[PATH FIRMWARE BT 333]" );
             
-            if ( !string.IsNullOrEmpty( pathFirmware[1] ) )
+            if ( !string.IsNullOrEmpty( pathFirmware[BT_333] ) )
             {
-                sw.WriteLine( pathFirmware[1] );
+                sw.WriteLine( pathFirmware[BT_333] );
             }
             sw.WriteLine( "" );
 
             sw.WriteLine( "[PATH FIRMWARE BT 411]" );
             
-            if ( !string.IsNullOrEmpty( pathFirmware[2] ) )
+            if ( !string.IsNullOrEmpty( pathFirmware[BT_411] ) )
             {
-                sw.WriteLine( pathFirmware[2] );
+                sw.WriteLine( pathFirmware[BT_411] );
             }
             sw.WriteLine( "" );
             
             sw.WriteLine( "[PATH FIRMWARE Z 311]" );
             
-            if ( !string.IsNullOrEmpty( pathFirmware[3] ) )
+            if ( !string.IsNullOrEmpty( pathFirmware[Z_311] ) )
             {
-                sw.WriteLine( pathFirmware[3] );
+                sw.WriteLine( pathFirmware[Z_311] );
             }
             sw.WriteLine( "" );
 
@@ -2668,33 +2662,33 @@ namespace FlashLoader
             
             sw.WriteLine( "[PATH FACTORY SETTINGS BT 310]" );
             
-            if ( !string.IsNullOrEmpty( pathFactorySettings[0] ) )
+            if ( !string.IsNullOrEmpty( pathFactorySettings[BT_310] ) )
             {
-                sw.WriteLine( pathFactorySettings[0] );
+                sw.WriteLine( pathFactorySettings[BT_310] );
             }
             sw.WriteLine( "" );
             
             sw.WriteLine( "[PATH FACTORY SETTINGS BT 333]" );
             
-            if ( !string.IsNullOrEmpty( pathFactorySettings[1] ) )
+            if ( !string.IsNullOrEmpty( pathFactorySettings[BT_333] ) )
             {
-                sw.WriteLine( pathFactorySettings[1] );
+                sw.WriteLine( pathFactorySettings[BT_333] );
             }
             sw.WriteLine( "" );
 
             sw.WriteLine( "[PATH FACTORY SETTINGS BT 411]" );
             
-            if ( !string.IsNullOrEmpty( pathFactorySettings[2] ) )
+            if ( !string.IsNullOrEmpty( pathFactorySettings[BT_411] ) )
             {
-                sw.WriteLine( pathFactorySettings[2] );
+                sw.WriteLine( pathFactorySettings[BT_411] );
             }
             sw.WriteLine( "" );
             
             sw.WriteLine( "[PATH FACTORY SETTINGS Z 311]" );
             
-            if ( !string.IsNullOrEmpty( pathFactorySettings[3] ) )
+            if ( !string.IsNullOrEmpty( pathFactorySettings[Z_311] ) )
             {
-                sw.WriteLine( pathFactorySettings[3] );
+                sw.WriteLine( pathFactorySettings[Z_311] );
             }
             sw.WriteLine( "" );
             
@@ -2766,7 +2760,7 @@ namespace FlashLoader
 		/// </summary>
 		void autoReset()
 		{
-			char[] temp = new char[ 20 ];
+			char[] reply = new char[ 20 ];
 			int length = 0;
 			int ret = 0;
 
@@ -2795,7 +2789,7 @@ namespace FlashLoader
 				{
 					try
 					{
-						ret = serialPort.Read( temp, length, 19 - length );
+						ret = serialPort.Read( reply, length, 19 - length );
 					}
 					catch
 					{
@@ -3019,7 +3013,7 @@ namespace FlashLoader
 			this.radioButtonBt411.TabIndex = 0;
 			this.radioButtonBt411.Text = "Bluetooth - 411";
 			this.radioButtonBt411.UseVisualStyleBackColor = true;
-			this.radioButtonBt411.CheckedChanged += new System.EventHandler(this.radioButtonPlatformBt310_CheckedChanged);
+			this.radioButtonBt411.CheckedChanged += new System.EventHandler(this.radioButtonPlatform_CheckedChanged);
 			// 
 			// radioButtonZ311
 			// 
@@ -3030,7 +3024,7 @@ namespace FlashLoader
 			this.radioButtonZ311.TabIndex = 0;
 			this.radioButtonZ311.Text = "802.15.4 - 311";
 			this.radioButtonZ311.UseVisualStyleBackColor = true;
-			this.radioButtonZ311.CheckedChanged += new System.EventHandler(this.radioButtonPlatformBt310_CheckedChanged);
+			this.radioButtonZ311.CheckedChanged += new System.EventHandler(this.radioButtonPlatform_CheckedChanged);
 			// 
 			// radioButtonBt333
 			// 
@@ -3041,7 +3035,7 @@ namespace FlashLoader
 			this.radioButtonBt333.TabIndex = 0;
 			this.radioButtonBt333.Text = "Bluetooth - 333";
 			this.radioButtonBt333.UseVisualStyleBackColor = true;
-			this.radioButtonBt333.CheckedChanged += new System.EventHandler(this.radioButtonPlatformBt310_CheckedChanged);
+			this.radioButtonBt333.CheckedChanged += new System.EventHandler(this.radioButtonPlatform_CheckedChanged);
 			// 
 			// radioButtonBt310
 			// 
@@ -3054,7 +3048,7 @@ namespace FlashLoader
 			this.radioButtonBt310.TabStop = true;
 			this.radioButtonBt310.Text = "Bluetooth - 310, 311, 331, 312, 332";
 			this.radioButtonBt310.UseVisualStyleBackColor = true;
-			this.radioButtonBt310.CheckedChanged += new System.EventHandler(this.radioButtonPlatformBt310_CheckedChanged);
+			this.radioButtonBt310.CheckedChanged += new System.EventHandler(this.radioButtonPlatform_CheckedChanged);
 			// 
 			// groupBox2
 			// 
@@ -3396,7 +3390,7 @@ namespace FlashLoader
         /// button being unchecked, but only the checked button is looked at, so the same platform
         /// is applied again.
         /// </summary>
-        private void radioButtonPlatformBt310_CheckedChanged(object sender, EventArgs e)
+        private void radioButtonPlatform_CheckedChanged(object sender, EventArgs e)
         {
 			flashBaudRateModifier = 0;
             if ( radioButtonBt310.Checked == true )
