@@ -64,7 +64,7 @@ namespace Serial_Port_Adapter_Toolbox
         /// 0x00 0x44, the payload, then 0x55. The length counts the payload plus the two type
         /// bytes, so "AT\r\n" (4 bytes) gives length 6 and a 10-byte frame.
         /// </summary>
-        public byte[] assemblyEdmAtCmd(byte[] buf, int bufSize)
+        public byte[] assembleEdmAtCmd(byte[] buf, int bufSize)
         {
             // E.g. output "AT\r\n"
             // 0xAA 0x00 0x06 0x00 0x44 0x41 0x54 0x0D 0x0A 0x55
@@ -72,16 +72,16 @@ namespace Serial_Port_Adapter_Toolbox
             // Only the low 16 bits go into the header, so a payload above 65533 bytes would not
             // fit the length field.
             int value = 2 + bufSize;
-            output[0] = (byte)0xAA;
+            output[0] = 0xAA;
             output[1] = (byte)((value & 0xFF00) >> 8);
             output[2] = (byte)(value & 0xFF);
-            output[3] = (byte)0x00;
-            output[4] = (byte)0x44;
+            output[3] = 0x00;
+            output[4] = 0x44;
             for (int i = 0; i < bufSize; i++)
             {
                 output[5 + i] = buf[i];
             }
-            output[output.Length - 1] = (byte)0x55;
+            output[output.Length - 1] = 0x55;
             return output;
         }
 
@@ -155,7 +155,7 @@ namespace Serial_Port_Adapter_Toolbox
             byte[] edmbuf = buf;
             if (this.edm)
             {
-                edmbuf = assemblyEdmAtCmd(buf, buf.Length);
+                edmbuf = assembleEdmAtCmd(buf, buf.Length);
             }
             stream.Write(edmbuf, 0, edmbuf.Length);
             stream.Flush();
@@ -167,7 +167,7 @@ namespace Serial_Port_Adapter_Toolbox
             int size = bufSize;
             if (this.edm)
             {
-                edmbuf = assemblyEdmAtCmd(buf, buf.Length);
+                edmbuf = assembleEdmAtCmd(buf, buf.Length);
                 size = edmbuf.Length;
             }
             stream.Write(edmbuf, 0, size);
@@ -196,9 +196,9 @@ namespace Serial_Port_Adapter_Toolbox
             }
             else
             {
-                StreamWriter out1 = new StreamWriter(stream, Encoding.UTF8);
-                out1.WriteLine(command.Trim());
-                out1.Flush();
+                StreamWriter writer = new StreamWriter(stream, Encoding.UTF8);
+                writer.WriteLine(command.Trim());
+                writer.Flush();
             }
         }
 
@@ -208,12 +208,12 @@ namespace Serial_Port_Adapter_Toolbox
         /// result arrives within 4 seconds, the text received so far goes to OnRead and an
         /// exception is thrown.
         /// </summary>
-        public bool Write(Stream stream, string command, out string respons)
+        public bool Write(Stream stream, string command, out string response)
         {
             bool retOk = false;
             bool respFinished = false;
-            int i = 0, nChars1 = 0;
-            respons = "";
+            int i = 0, newChars = 0;
+            response = "";
             if (this.CR != '\r' || this.LF != '\n')
             {
                 command = command.Replace('\n', LF);
@@ -246,40 +246,40 @@ namespace Serial_Port_Adapter_Toolbox
                             // decoded again each time, so a UTF-8 character split across two reads
                             // still decodes correctly.
                             i = stream.Read(this.buf, this.nBytes, this.buf.Length - this.nBytes);
-                            nChars1 = utf8.GetCharCount(this.buf, this.nBytes, i);
+                            newChars = utf8.GetCharCount(this.buf, this.nBytes, i);
                         }
                         catch
                         {
                             i = 0;
-                            nChars1 = 0;
+                            newChars = 0;
                         }
                         if (i > 0)
                         {
-                            nChars += nChars1;
+                            nChars += newChars;
                             this.nBytes += i;
                             if (!edm)
                             {
-                                respons = this.utf8.GetString(this.buf, 0, nBytes);
+                                response = this.utf8.GetString(this.buf, 0, nBytes);
                             }
                             else
                             {
                                 // In data mode, each pass returns the payloads of all complete
                                 // frames received so far.
-                                respons = parseEdmResponse(this.buf, ref this.nBytes);
+                                response = parseEdmResponse(this.buf, ref this.nBytes);
                             }
                             // Configured CR/LF bytes are mapped back to "\r" and "\n" so the OK
                             // and ERROR strings can still be matched.
-                            if (!(string.IsNullOrEmpty(respons)) && (CR != '\r' || LF != '\n')) // convert eol for usb comport access
+                            if (!(string.IsNullOrEmpty(response)) && (CR != '\r' || LF != '\n')) // convert eol for usb comport access
                             {
-                                respons = respons.Replace(LF, '\n');
-                                respons = respons.Replace(CR, '\r');
+                                response = response.Replace(LF, '\n');
+                                response = response.Replace(CR, '\r');
                             }
-                            if (respons.IndexOf(ok) != -1)
+                            if (response.IndexOf(ok) != -1)
                             {
                                 retOk = true;
                                 respFinished = true;
                             }
-                            else if (respons.IndexOf(error) != -1)
+                            else if (response.IndexOf(error) != -1)
                             {
                                 retOk = false;
                                 respFinished = true;
@@ -288,7 +288,7 @@ namespace Serial_Port_Adapter_Toolbox
                             // arrives.
                             if (respFinished && (this.OnRead != null))
                             {
-                                this.OnRead(this, respons);
+                                this.OnRead(this, response);
                             }
                         }
                         TimeSpan timeDiff = DateTime.Now.Subtract(startT);
@@ -301,9 +301,9 @@ namespace Serial_Port_Adapter_Toolbox
                     } while (!respFinished);
                     if (!respFinished)
                     {
-                        if ((this.OnRead != null) && (respons != null) && (respons != ""))
+                        if ((this.OnRead != null) && (response != null) && (response != ""))
                         {
-                            this.OnRead(this, respons);
+                            this.OnRead(this, response);
                         }
                         throw new Exception("Timeout");
                     }
@@ -311,9 +311,9 @@ namespace Serial_Port_Adapter_Toolbox
             }
             else
             {
-                StreamWriter out1 = new StreamWriter(stream, Encoding.UTF8);
-                out1.WriteLine(command.Trim());
-                out1.Flush();
+                StreamWriter writer = new StreamWriter(stream, Encoding.UTF8);
+                writer.WriteLine(command.Trim());
+                writer.Flush();
                 retOk = true;
             }
             return retOk;
@@ -324,21 +324,21 @@ namespace Serial_Port_Adapter_Toolbox
         /// the header up to the second comma after the first ':', then the event payload, then the
         /// final OK or ERROR. evtBuf must hold as many bytes as the size the header gives.
         /// </summary>
-        public bool I2cEventRead(Stream stream, int evt, out string preBuf, out string postBuf, out int nBytes, ref byte[] evtBuf)
+        public bool I2cEventRead(Stream stream, int evt, out string preBuf, out string postBuf, out int evtLen, ref byte[] evtBuf)
         {
             bool retOk = false;
             bool respFinished = false;
-            int i = 0, nChars1 = 0;
+            int i = 0, newChars = 0;
             DateTime startT = System.DateTime.Now;
             DateTime tNow;
             TimeSpan timeDiff;
             byte comma = (byte)',';
             int commaCount = 0;
-            byte dblpoint = (byte)':';
-            int dblpointAt = 0;
+            byte colon = (byte)':';
+            int colonAt = 0;
             preBuf = null;
             postBuf = null;
-            nBytes = 0;
+            evtLen = 0;
             string command = string.Format("AT*AMRIE={0}\r", evt);
             if (CR != '\r' || LF != '\n')
             {
@@ -370,11 +370,11 @@ namespace Serial_Port_Adapter_Toolbox
                     {
                         // Commas are only counted after the first ':'. Any comma before it in the
                         // echo or prefix is ignored.
-                        if (dblpointAt == 0)
+                        if (colonAt == 0)
                         {
-                            if (this.buf[this.nBytes] == dblpoint)
+                            if (this.buf[this.nBytes] == colon)
                             {
-                                dblpointAt = this.nBytes;
+                                colonAt = this.nBytes;
                             }
                         }
                         else
@@ -410,9 +410,9 @@ namespace Serial_Port_Adapter_Toolbox
                 bool sizeRead = false;
                 try
                 {
-                    // If the size text does not parse, nBytes stays 0, the payload step reads
+                    // If the size text does not parse, evtLen stays 0, the payload step reads
                     // nothing and the event fails once the rest of the reply is read.
-                    nBytes = int.Parse(size);
+                    evtLen = int.Parse(size);
                     sizeRead = true;
                 }
                 catch
@@ -423,9 +423,9 @@ namespace Serial_Port_Adapter_Toolbox
                 {
                     try
                     {
-                        // The read is limited to the remaining count, so no more than nBytes bytes
+                        // The read is limited to the remaining count, so no more than evtLen bytes
                         // go into evtBuf.
-                        i = stream.Read(evtBuf, this.nBytes, nBytes - this.nBytes);
+                        i = stream.Read(evtBuf, this.nBytes, evtLen - this.nBytes);
                     }
                     catch
                     {
@@ -439,7 +439,7 @@ namespace Serial_Port_Adapter_Toolbox
                     tNow = System.DateTime.Now;
                     timeDiff = tNow.Subtract(startT);
 
-                } while (this.nBytes < nBytes && timeDiff.Seconds < (4));
+                } while (this.nBytes < evtLen && timeDiff.Seconds < (4));
                 string evtStr = utf8.GetString(evtBuf, 0, this.nBytes);
                 if (this.OnRead != null)
                 {
@@ -456,16 +456,16 @@ namespace Serial_Port_Adapter_Toolbox
                     try
                     {
                         i = stream.Read(this.buf, this.nBytes, this.buf.Length - this.nBytes);
-                        nChars1 = utf8.GetCharCount(this.buf, this.nBytes, i);
+                        newChars = utf8.GetCharCount(this.buf, this.nBytes, i);
                     }
                     catch
                     {
                         i = 0;
-                        nChars1 = 0;
+                        newChars = 0;
                     }
                     if (i > 0)
                     {
-                        nChars += nChars1;
+                        nChars += newChars;
                         this.nBytes += i;
                         postBuf = utf8.GetString(this.buf, 0, this.nBytes);
                         if (CR != '\r' || LF != '\n') // convert eol for usb comport access
@@ -499,9 +499,9 @@ namespace Serial_Port_Adapter_Toolbox
             }
             else
             {
-                StreamWriter out1 = new StreamWriter(stream, Encoding.UTF8);
-                out1.WriteLine(command.Trim());
-                out1.Flush();
+                StreamWriter writer = new StreamWriter(stream, Encoding.UTF8);
+                writer.WriteLine(command.Trim());
+                writer.Flush();
                 retOk = true;
             }
             return retOk;
@@ -516,8 +516,8 @@ namespace Serial_Port_Adapter_Toolbox
         {
             bool retOk = false;
             bool respFinished = false;
-            int i = 0, nChars1 = 0;
-            string respons = "";
+            int i = 0, newChars = 0;
+            string response = "";
             string command = null;
             if (!extended)
                 command = "AT*AGI=2,4,0\r";
@@ -553,31 +553,31 @@ namespace Serial_Port_Adapter_Toolbox
                     this.nBytes += i;
                     if (!edm)
                     {
-                        respons = this.utf8.GetString(this.buf, 0, nBytes);
+                        response = this.utf8.GetString(this.buf, 0, nBytes);
                     }
                     else
                     {
-                        respons = parseEdmResponse(this.buf, ref this.nBytes);
+                        response = parseEdmResponse(this.buf, ref this.nBytes);
                     }
                     if (CR != '\r' || LF != '\n') // convert eol for usb comport access
                     {
-                        respons = respons.Replace(LF, '\n');
-                        respons = respons.Replace(CR, '\r');
+                        response = response.Replace(LF, '\n');
+                        response = response.Replace(CR, '\r');
                     }
                     // Only the characters added since the last read are passed to OnRead, so the
                     // callback sees each piece once.
-                    nChars1 = respons.Length - nChars;
-                    nChars = respons.Length;
+                    newChars = response.Length - nChars;
+                    nChars = response.Length;
                     if (this.OnRead != null)
                     {
-                        this.OnRead(this, respons.Substring(nChars - nChars1, nChars1));
+                        this.OnRead(this, response.Substring(nChars - newChars, newChars));
                     }
-                    if (respons.IndexOf(ok) != -1)
+                    if (response.IndexOf(ok) != -1)
                     {
                         retOk = true;
                         respFinished = true;
                     }
-                    else if (respons.IndexOf(error) != -1)
+                    else if (response.IndexOf(error) != -1)
                     {
                         retOk = false;
                         respFinished = true;
@@ -605,10 +605,10 @@ namespace Serial_Port_Adapter_Toolbox
                 string[] delimiter = { "*AGI:" };
                 // Element 0 is the text before the first marker and is skipped. The OK line is
                 // removed from the last entry before the "\r\n" pairs are stripped.
-                string[] responseStr = respons.Split(delimiter, StringSplitOptions.None);
+                string[] responseStr = response.Split(delimiter, StringSplitOptions.None);
                 if (responseStr.Length > 1)
                 {
-                    responseStr[responseStr.Length - 1] = responseStr[responseStr.Length - 1].Replace("\r\nOK\r\n", "");
+                    responseStr[responseStr.Length - 1] = responseStr[responseStr.Length - 1].Replace(ok, "");
                     if ((responseStr.Length - 1) < 21)
                         rsp = new string[responseStr.Length - 1];
                     else
@@ -632,10 +632,10 @@ namespace Serial_Port_Adapter_Toolbox
         {
             bool retOk = false;
             bool respFinished = false;
-            int i = 0, nChars1 = 0;
-            string respons = "";
+            int i = 0, newChars = 0;
+            string response = "";
             string command = "AT*AGDD=2,4\r";
-            string[] delimiter = { "\r\n*AGDD:", "\r\nOK\r\n" };
+            string[] delimiter = { "\r\n*AGDD:", ok };
             string[] responseStr = null;
             int nrOfDevices = 0;
             int nrOfErrResponse = 0;
@@ -677,29 +677,29 @@ namespace Serial_Port_Adapter_Toolbox
                     this.nBytes += i;
                     if (!edm)
                     {
-                        respons = this.utf8.GetString(this.buf, 0, this.nBytes);
+                        response = this.utf8.GetString(this.buf, 0, this.nBytes);
                     }
                     else
                     {
-                        respons = parseEdmResponse(this.buf, ref this.nBytes);
+                        response = parseEdmResponse(this.buf, ref this.nBytes);
                     }
                     if (CR != '\r' || LF != '\n') // convert eol for usb comport access
                     {
-                        respons = respons.Replace(LF, '\n');
-                        respons = respons.Replace(CR, '\r');
+                        response = response.Replace(LF, '\n');
+                        response = response.Replace(CR, '\r');
                     }
-                    nChars1 = respons.Length - nChars;
-                    if (this.OnRead != null && nChars1 > 0)
+                    newChars = response.Length - nChars;
+                    if (this.OnRead != null && newChars > 0)
                     {
-                        this.OnRead(this, respons.Substring(nChars, nChars1));
+                        this.OnRead(this, response.Substring(nChars, newChars));
                         // nChars only moves forward when a callback was made. Without OnRead it
                         // stays 0.
-                        nChars = respons.Length;
+                        nChars = response.Length;
                     }
-                    if (!retOk && respons.IndexOf(ok) != -1)
+                    if (!retOk && response.IndexOf(ok) != -1)
                     {
                         retOk = true;
-                        responseStr = respons.Split(delimiter, StringSplitOptions.None); //One delimiter based on ok
+                        responseStr = response.Split(delimiter, StringSplitOptions.None); //One delimiter based on ok
                         // With the two delimiters, element 1 is the text between "*AGDD:" and the
                         // OK line, which is the device count. A count that is not a number throws
                         // here.
@@ -721,13 +721,13 @@ namespace Serial_Port_Adapter_Toolbox
                         // Empty pieces are dropped, so element 0 is the text before the first
                         // device and elements 1..n are devices. The set is complete when there are
                         // n of them and the last one already contains a line break.
-                        responseStr = respons.Split(delimiter, StringSplitOptions.RemoveEmptyEntries); //All device info, should match last entry - 1
+                        responseStr = response.Split(delimiter, StringSplitOptions.RemoveEmptyEntries); //All device info, should match last entry - 1
                         if ((responseStr.Length - 1) == nrOfDevices && responseStr[nrOfDevices].IndexOf("\r\n") >= 0)
                         {
                             respFinished = true;
                         }
                     }
-                    else if (respons.IndexOf(error) != -1)
+                    else if (response.IndexOf(error) != -1)
                     {
                         retOk = false;
                         respFinished = true;
@@ -744,10 +744,10 @@ namespace Serial_Port_Adapter_Toolbox
             {
                 if (!edm && this.OnRead != null)
                 {
-                    respons = this.utf8.GetString(this.buf, 0, this.nBytes);
-                    if (respons.Length > this.nChars)
+                    response = this.utf8.GetString(this.buf, 0, this.nBytes);
+                    if (response.Length > this.nChars)
                     {
-                        this.OnRead(this, respons.Substring(nChars, respons.Length - nChars));
+                        this.OnRead(this, response.Substring(nChars, response.Length - nChars));
                     }
                 }
                 // Overwrites the text before the first device so that only device entries remain
@@ -779,7 +779,7 @@ namespace Serial_Port_Adapter_Toolbox
         {
             bool retOk = false;
             bool respFinished = false;
-            string respons = null;
+            string response = null;
             string command = "AT*AGSCAN?\r";
             int nrOfErrResponse = 0;
             if (CR != '\r' || LF != '\n')
@@ -792,7 +792,7 @@ namespace Serial_Port_Adapter_Toolbox
             utf8.GetBytes(command, 0, command.Length, buffer, 0);
             Write(stream, buffer, buffer.Length);
             stream.Flush();
-            int i = 0, nChars1 = 0;
+            int i = 0, newChars = 0;
             this.nBytes = 0;
             this.nChars = 0;
             DateTime startT = DateTime.Now;
@@ -813,24 +813,24 @@ namespace Serial_Port_Adapter_Toolbox
                 if (i > 0)
                 {
                     this.nBytes += i;
-                    respons = this.utf8.GetString(this.buf, 0, nBytes);
+                    response = this.utf8.GetString(this.buf, 0, nBytes);
                     if (CR != '\r' || LF != '\n') // convert eol for usb comport access
                     {
-                        respons = respons.Replace(LF, '\n');
-                        respons = respons.Replace(CR, '\r');
+                        response = response.Replace(LF, '\n');
+                        response = response.Replace(CR, '\r');
                     }
-                    nChars1 = respons.Length - nChars;
-                    if (this.OnRead != null && nChars1 > 0)
+                    newChars = response.Length - nChars;
+                    if (this.OnRead != null && newChars > 0)
                     {
-                        this.OnRead(this, respons.Substring(nChars, nChars1));
-                        nChars = respons.Length;
+                        this.OnRead(this, response.Substring(nChars, newChars));
+                        nChars = response.Length;
                     }
-                    if (respons.IndexOf(ok) != -1)
+                    if (response.IndexOf(ok) != -1)
                     {
                         retOk = true;
                         respFinished = true;
                     }
-                    else if (respons.IndexOf(error) != -1)
+                    else if (response.IndexOf(error) != -1)
                     {
                         retOk = false;
                         respFinished = true;
@@ -856,10 +856,10 @@ namespace Serial_Port_Adapter_Toolbox
                     }
                 }
                 string[] delimiter = { "*AGSCAN:" };
-                string[] responseStr = respons.Split(delimiter, StringSplitOptions.None);
+                string[] responseStr = response.Split(delimiter, StringSplitOptions.None);
                 if (responseStr.Length > 1)
                 {
-                    responseStr[responseStr.Length - 1] = responseStr[responseStr.Length - 1].Replace("\r\nOK\r\n", "");
+                    responseStr[responseStr.Length - 1] = responseStr[responseStr.Length - 1].Replace(ok, "");
                     if ((responseStr.Length - 1) < 21)
                         rsp = new string[responseStr.Length - 1];
                     else

@@ -16,7 +16,7 @@ namespace Serial_Port_Adapter_Toolbox
         public const string fileName = "Toolbox.ini";
         #endregion constants...
 
-        #region properties...
+        #region fields...
         public string product = "BT SPA";
         public string serial = "COM";
 
@@ -59,9 +59,9 @@ namespace Serial_Port_Adapter_Toolbox
         public string userDefinedAtCmd8;
         public string userDefinedAtCmd9;
         public string userDefinedAtCmd10;
-        #endregion properties...
+        #endregion fields...
 
-        #region public methods...
+        #region properties...
         /// <summary>
         /// Returns whether Result Code transmission is enabled or not.
         /// </summary>
@@ -89,8 +89,7 @@ namespace Serial_Port_Adapter_Toolbox
             get
             {
                 char c = (char)System.Int32.Parse(this.escapeChar);
-                string es = c.ToString() + c.ToString() + c.ToString();
-                return es;
+                return c.ToString() + c.ToString() + c.ToString();
             }
         }
 
@@ -171,7 +170,7 @@ namespace Serial_Port_Adapter_Toolbox
                 return n;
             }
         }
-        #endregion public methods...
+        #endregion properties...
 
         #region read/write...
         /// <summary>
