@@ -13,7 +13,7 @@ namespace Serial_Port_Adapter_Toolbox
 		/// </summary>
 		private void InitializeComponentPart5()
 		{
-			System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(FormMain));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormMain));
 			groupBoxFactorySettingsFile.TabStop = false;
 			groupBoxFactorySettingsFile.Text = "Factory Settings File";
 			labelProductionFsFile.AutoSize = true;
@@ -114,7 +114,7 @@ namespace Serial_Port_Adapter_Toolbox
 			this.textBoxConsole.Leave += new System.EventHandler(this.textBoxConsole_Leave);
 			this.textBoxConsole.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBoxConsole_KeyPress);
 			this.textBoxConsole.Enter += new System.EventHandler(this.textBoxConsole_Enter);
-			this.contextMenuConsole.MenuItems.AddRange(new System.Windows.Forms.MenuItem[3] {
+			this.contextMenuConsole.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 				this.menuItemConsoleCopy,
 				this.menuItemConsolePaste,
 				this.menuItemConsoleClear});
@@ -156,7 +156,7 @@ namespace Serial_Port_Adapter_Toolbox
 			this.buttonClearAll.Click += new System.EventHandler(this.buttonClearAll_Click);
 			this.statusBarMain.Location = new System.Drawing.Point(0, 533);
 			this.statusBarMain.Name = "statusBarMain";
-			this.statusBarMain.Panels.AddRange(new System.Windows.Forms.StatusBarPanel[3] {
+			this.statusBarMain.Panels.AddRange(new System.Windows.Forms.StatusBarPanel[] {
 				this.statusBarPanelStatus,
 				this.statusBarPanelBdAddr,
 				this.statusBarPanelVersion});
@@ -174,10 +174,10 @@ namespace Serial_Port_Adapter_Toolbox
 			this.statusBarPanelVersion.Text = "Version";
 			this.statusBarPanelVersion.Width = 700;
 			this.errorProvider.ContainerControl = this;
-			this.mainMenuFile.MenuItems.AddRange(new System.Windows.Forms.MenuItem[1] {
+			this.mainMenuFile.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 				this.menuItem1});
 			this.menuItem1.Index = 0;
-			this.menuItem1.MenuItems.AddRange(new System.Windows.Forms.MenuItem[3] {
+			this.menuItem1.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 				this.menuItemLoadCfg,
 				this.menuItemSaveCfg,
 				this.menuItemFileSettings});
@@ -201,7 +201,7 @@ namespace Serial_Port_Adapter_Toolbox
 			this.buttonAtMode.Text = "AT Mode";
 			this.buttonAtMode.Click += new System.EventHandler(this.buttonAtMode_Click);
 			this.comboBox1.FormattingEnabled = true;
-			this.comboBox1.Items.AddRange(new object[2] {
+			this.comboBox1.Items.AddRange(new object[] {
 				"0",
 				"1"});
 			this.comboBox1.Location = new System.Drawing.Point(72, 61);
@@ -221,7 +221,7 @@ namespace Serial_Port_Adapter_Toolbox
 			this.label33.TabIndex = 2;
 			this.label33.Text = "Link Policy";
 			this.comboBox2.FormattingEnabled = true;
-			this.comboBox2.Items.AddRange(new object[13] {
+			this.comboBox2.Items.AddRange(new object[] {
 				"0 - Default",
 				"1 - Rx",
 				"2 - Tx",
@@ -248,7 +248,7 @@ namespace Serial_Port_Adapter_Toolbox
 			this.checkBoxDataModeReset.Text = "Reset Module Going To Data Mode";
 			this.checkBoxDataModeReset.UseVisualStyleBackColor = true;
 			this.comboBox3.FormattingEnabled = true;
-			this.comboBox3.Items.AddRange(new object[15] {
+			this.comboBox3.Items.AddRange(new object[] {
 				"0 = Auto (Default)",
 				"1",
 				"2",
@@ -283,7 +283,7 @@ namespace Serial_Port_Adapter_Toolbox
 			base.Controls.Add(this.groupBoxConsole);
 			base.Controls.Add(this.groupBoxCommands);
 			base.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-			base.Icon = (System.Drawing.Icon)componentResourceManager.GetObject("$this.Icon");
+			base.Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
 			base.KeyPreview = true;
 			base.MaximizeBox = false;
 			base.Menu = this.mainMenuFile;
