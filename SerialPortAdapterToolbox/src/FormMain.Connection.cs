@@ -137,9 +137,9 @@ namespace Serial_Port_Adapter_Toolbox
                         tabControlCmd.TabPages.Remove(tabPageProduction);
                     e.Handled = true;
                 }
-                else if (e.KeyCode == Keys.Up && textBoxConsole.Focused && serial != null && consoleCmd == "" && strPrevious != null)
+                else if (e.KeyCode == Keys.Up && textBoxConsole.Focused && serial != null && consoleCmd == "" && previousConsoleCmd != null)
                 {
-                    consoleCmd = strPrevious;
+                    consoleCmd = previousConsoleCmd;
                     spa.Write(serial, consoleCmd);
                     e.Handled = true;
                 }
@@ -158,7 +158,7 @@ namespace Serial_Port_Adapter_Toolbox
             spa.setCR(initFile.LineTermination);
             spa.setLF(initFile.ResponseFormatting);
             spa.enableResultCode(initFile.ResultCodeEnabled);
-            bS = ((char)int.Parse(initFile.CmdLineEdit)).ToString();
+            editChar = ((char)int.Parse(initFile.CmdLineEdit)).ToString();
         }
 
         private void menuItemFileSettings_Click(object sender, EventArgs e)

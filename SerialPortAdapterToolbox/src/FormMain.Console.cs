@@ -103,7 +103,7 @@ namespace Serial_Port_Adapter_Toolbox
         private void OnRead(object o, string str)
         {
             str = str.Replace("\r", "").Replace("\n", "\r\n");
-            for (int b = str.IndexOf(bS[0]); b >= 0; b = str.IndexOf(bS[0]))
+            for (int b = str.IndexOf(editChar[0]); b >= 0; b = str.IndexOf(editChar[0]))
             {
                 textBoxConsole.AppendText(str.Substring(0, b));
                 if (textBoxConsole.TextLength > 0)
@@ -149,7 +149,7 @@ namespace Serial_Port_Adapter_Toolbox
             try
             {
                 if (serial != null && consoleCmd.Length > 0)
-                    spa.Write(serial, new string(bS[0], consoleCmd.Length));
+                    spa.Write(serial, new string(editChar[0], consoleCmd.Length));
                 consoleCmd = "";
             }
             catch (Exception ex)
@@ -185,14 +185,14 @@ namespace Serial_Port_Adapter_Toolbox
             if (c == '\r')
             {
                 spa.Write(serial, "\r");
-                strPrevious = consoleCmd;
+                previousConsoleCmd = consoleCmd;
                 consoleCmd = "";
             }
             else if (c == '\b')
             {
                 if (consoleCmd.Length > 0)
                 {
-                    spa.Write(serial, bS);
+                    spa.Write(serial, editChar);
                     consoleCmd = consoleCmd.Remove(consoleCmd.Length - 1);
                 }
             }

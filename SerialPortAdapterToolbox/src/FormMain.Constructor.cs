@@ -63,8 +63,8 @@ namespace Serial_Port_Adapter_Toolbox {
 			}
 			// Like RemotePeer, I2cEvent must be a value type for these field assignments to work,
 			// and each slot gets its own I2C_MAX_EVENT_LEN buffer.
-			i2cEvent = new I2cEvent[6];
-			for (int i=0; i<6; ++i) { // 6 = SPA_NOF_I2C_EVENTS
+			i2cEvent = new I2cEvent[I2C_MAX_EVENTS];
+			for (int i=0; i<I2C_MAX_EVENTS; ++i) {
 			   i2cEvent[i].evt = new byte[I2C_MAX_EVENT_LEN];
 			   i2cEvent[i].evtLen = -1;
 			}

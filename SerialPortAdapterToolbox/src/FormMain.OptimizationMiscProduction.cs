@@ -154,13 +154,13 @@ namespace Serial_Port_Adapter_Toolbox
                 // ALLOW BT CFG
                 if (radioButtonMiscAllowCfgOverBtEnable.Checked)
                 {
-                    command = string.Format("AT*ACCB=1,1\r");
+                    command = "AT*ACCB=1,1\r";
                     success = spa.Write(stream, command, out resp);
                     if (!success) { radioButtonMiscAllowCfgOverBtEnable.Checked = false; errorProvider.SetError(radioButtonMiscAllowCfgOverBtEnable, "Could not enable configuration over Bluetooth"); }
                 }
                 else if (radioButtonMiscAllowCfgOverBtDisable.Checked)
                 {
-                    command = string.Format("AT*ACCB=0,1\r");
+                    command = "AT*ACCB=0,1\r";
                     success = spa.Write(stream, command, out resp);
                     if (!success) { radioButtonMiscAllowCfgOverBtDisable.Checked = false; errorProvider.SetError(radioButtonMiscAllowCfgOverBtDisable, "Could not disable configuration over Bluetooth"); }
                 }
@@ -232,10 +232,10 @@ namespace Serial_Port_Adapter_Toolbox
                     {
                         if (!textBoxWdConnectTimeout.Enabled || (textBoxWdConnectTimeout.Text != null && textBoxWdConnectTimeout.Text != ""))
                         {
-                            string wdDisonnect = "0";
+                            string wdDisconnect = "0";
                             if (checkBoxWdDisconnectReset.Checked)
                             {
-                                wdDisonnect = "1";
+                                wdDisconnect = "1";
                             }
 
                             string wdWrite = "0";
@@ -244,7 +244,7 @@ namespace Serial_Port_Adapter_Toolbox
                             string wdConnect = "0";
                             if (textBoxWdConnectTimeout.Enabled) { wdConnect = textBoxWdConnectTimeout.Text; }
 
-                            command = string.Format("AT*AMWS={0},{1},{2},{3},0,1\r", wdWrite.Trim(), textBoxWdInactivityTimeout.Text.Trim(), wdConnect.Trim(), wdDisonnect);
+                            command = string.Format("AT*AMWS={0},{1},{2},{3},0,1\r", wdWrite.Trim(), textBoxWdInactivityTimeout.Text.Trim(), wdConnect.Trim(), wdDisconnect);
                             success = spa.Write(stream, command, out resp);
                             if (!success)
                             {
@@ -319,7 +319,7 @@ namespace Serial_Port_Adapter_Toolbox
                 {
                     //@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@
                     // ALLOW BT CFG
-                    command = string.Format("AT*ACCB?\r");
+                    command = "AT*ACCB?\r";
                     success = spa.Write(serial, command, out resp);
                     if (success)
                     {
@@ -337,7 +337,7 @@ namespace Serial_Port_Adapter_Toolbox
 
                 //@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@
                 // HARDWARE FLOW CONTROL MODE
-                command = string.Format("AT*AMDS?\r");
+                command = "AT*AMDS?\r";
                 success = spa.Write(serial, command, out resp);
                 if (success)
                 {
@@ -375,7 +375,7 @@ namespace Serial_Port_Adapter_Toolbox
                 // WATCHDOG
                 if (groupBoxWatchdog.Enabled)
                 {
-                    command = string.Format("AT*AMWS?\r");
+                    command = "AT*AMWS?\r";
                     success = spa.Write(serial, command, out resp);
                     if (success)
                     {
@@ -407,21 +407,21 @@ namespace Serial_Port_Adapter_Toolbox
                 // WLAN REGULATORY DOMAIN
                 if (groupBoxWlanRegDomain.Enabled)
                 {
-                    command = string.Format("AT*AMRD?\r");
+                    command = "AT*AMRD?\r";
                     success = spa.Write(serial, command, out resp);
                     if (success)
                     {
                         string regDom = GetSubstring(resp, "\r\n*AMRD:", "\r").Trim();
                         // A value that matches no combo item is shown as free text, so the write
                         // path later treats it as typed input.
-                        int regDomDex = GetComboBoxIndex(comboBoxWlanRegDomain, regDom);
-                        if (regDomDex < 0)
+                        int regDomIndex = GetComboBoxIndex(comboBoxWlanRegDomain, regDom);
+                        if (regDomIndex < 0)
                         {
                             comboBoxWlanRegDomain.Text = regDom;
                         }
                         else
                         {
-                            comboBoxWlanRegDomain.SelectedIndex = regDomDex;
+                            comboBoxWlanRegDomain.SelectedIndex = regDomIndex;
                         }
                     }
                 }
@@ -430,7 +430,7 @@ namespace Serial_Port_Adapter_Toolbox
                 // WLAN GENERAL PURPOSE
                 if (groupBoxWlanGeneralPurposeData.Enabled)
                 {
-                    command = string.Format("AT*AMGD?\r");
+                    command = "AT*AMGD?\r";
                     success = spa.Write(serial, command, out resp);
                     if (success)
                     {
@@ -601,7 +601,7 @@ namespace Serial_Port_Adapter_Toolbox
 
                 //@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@@
                 // BD ADDRESS
-                command = string.Format("AT*AILBA?\r");
+                command = "AT*AILBA?\r";
                 success = spa.Write(serial, command, out resp);
                 if (success)
                 {
@@ -612,7 +612,7 @@ namespace Serial_Port_Adapter_Toolbox
                 // RXTUN
                 if (groupBoxRxtun.Enabled)
                 {
-                    command = string.Format("AT*APRXT?\r");
+                    command = "AT*APRXT?\r";
                     success = spa.Write(serial, command, out resp);
                     if (success)
                     {
@@ -624,7 +624,7 @@ namespace Serial_Port_Adapter_Toolbox
                 // MODGAIN
                 if (groupBoxModgain.Enabled)
                 {
-                    command = string.Format("AT*APRFP=103\r");
+                    command = "AT*APRFP=103\r";
                     success = spa.Write(serial, command, out resp);
                     if (success)
                     {
@@ -637,7 +637,7 @@ namespace Serial_Port_Adapter_Toolbox
                 // FACTORY SETTINGS FILE
                 if (groupBoxFactorySettingsFile.Enabled)
                 {
-                    command = string.Format("AT*APFS?\r");
+                    command = "AT*APFS?\r";
                     success = spa.Write(serial, command, out resp);
                     if (success)
                     {
@@ -926,24 +926,24 @@ namespace Serial_Port_Adapter_Toolbox
 
                 //@@@@@@@@@@@@@@@@@@@@@
                 // ACTIVE KEY
-                string actIdIndex = null;
+                string activeKeyIndex = null;
                 if (comboBoxWlanActiveKey.Text != null && comboBoxWlanActiveKey.Text.Trim() != "")
                 {
                     // EXPLICIT USER INPUT
                     if (comboBoxWlanActiveKey.SelectedIndex < 0)
                     {
-                        actIdIndex = comboBoxWlanActiveKey.Text.Trim();
+                        activeKeyIndex = comboBoxWlanActiveKey.Text.Trim();
                         success = true;
                     }
                     // COMBO BOX CHOICE
                     else
                     {
-                        success = GetFirstInt(comboBoxWlanActiveKey.Text.Trim(), out actIdIndex);
+                        success = GetFirstInt(comboBoxWlanActiveKey.Text.Trim(), out activeKeyIndex);
                     }
 
                     if (success)
                     {
-                        command = string.Format("AT*AGAFP={0},1\r", actIdIndex);
+                        command = string.Format("AT*AGAFP={0},1\r", activeKeyIndex);
                         success = spa.Write(stream, command, out resp);
                     }
 
@@ -957,10 +957,10 @@ namespace Serial_Port_Adapter_Toolbox
                 //@@@@@@@@@@@@@@@@@@@@@@@
                 // KEYS
                 string keyIndex = null;
-                // keyAry stays at -1 unless the index parses; int.Parse throws on a null or
+                // keySlot stays at -1 unless the index parses; int.Parse throws on a null or
                 // non-numeric index, the empty catch swallows that, and success stays false so no
                 // key is sent and the key index is marked.
-                int keyAry = -1;
+                int keySlot = -1;
 
                 // PUT TEXTED KEYS INTO KEY ARRAY
                 if ((comboBoxWlanKeyIndex.Text != null && comboBoxWlanKeyIndex.Text.Trim() != "")
@@ -985,14 +985,14 @@ namespace Serial_Port_Adapter_Toolbox
                     success = false;
                     try
                     {
-                        keyAry = int.Parse(keyIndex);
+                        keySlot = int.Parse(keyIndex);
                         // The user-facing key index is 1-based and the array is 0-based, so key
                         // index 1 goes to wlanLinkKey[0]; an index of 0 or above the array length
                         // is dropped.
-                        keyAry -= 1; // Adjust for index starting with 0
-                        if (keyAry >= 0 && keyAry < wlanLinkKey.Length)
+                        keySlot -= 1; // Adjust for index starting with 0
+                        if (keySlot >= 0 && keySlot < wlanLinkKey.Length)
                         {
-                            wlanLinkKey[keyAry] = textBoxWlanKey.Text;
+                            wlanLinkKey[keySlot] = textBoxWlanKey.Text;
                             success = true;
                         }
                     }
@@ -1008,7 +1008,7 @@ namespace Serial_Port_Adapter_Toolbox
                         // Every non-null slot in wlanLinkKey is sent, not only the one just
                         // edited, so keys entered in earlier writes are sent again; the loop stops
                         // at the first failed write.
-                        for (int i = 0; i < wlanLinkKey.Length && success != false; i++)
+                        for (int i = 0; i < wlanLinkKey.Length && success; i++)
                         {
                             if (wlanLinkKey[i] != null)
                             {

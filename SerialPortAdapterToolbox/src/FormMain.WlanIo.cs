@@ -19,11 +19,6 @@ namespace Serial_Port_Adapter_Toolbox {
                 string command = null;
                 bool succeeded = true;
 
-                if (comboBoxWlanKeyIndex.Text != null &&
-                    comboBoxWlanKeyIndex.Text.Trim() != "") {
-                    comboBoxWlanKeyIndex.Text.Trim();
-                }
-
                 // Clearing first means any field whose query below fails stays empty instead of
                 // showing a stale value.
                 ClearWlanLink();
@@ -284,46 +279,46 @@ namespace Serial_Port_Adapter_Toolbox {
                 if (res != null) {
                     if (res.Length > 0) {
                         for (int i = 0; i < res.Length; ++i) {
-                            // _res collects the fields already consumed and serves as the start
+                            // entry collects the fields already consumed and serves as the start
                             // marker for the next field. After the last field it holds the rebuilt
                             // line, which becomes the list entry.
-                            string _res = "";
-                            string ssid = GetSubstring(res[i], _res, ",").Trim();
-                            _res += ssid + ",";
-                            string channel = GetSubstring(res[i], _res, ",").
+                            string entry = "";
+                            string hardwareAddress = GetSubstring(res[i], entry, ",").Trim();
+                            entry += hardwareAddress + ",";
+                            string mode = GetSubstring(res[i], entry, ",").
                                 Trim();
-                            _res += channel + ",\"";
-                            string hardwareAddress = null;
+                            entry += mode + ",\"";
+                            string ssid = null;
 
-                            // If the quoted hardware address cannot be found, it falls back to
+                            // If the quoted SSID cannot be found, it falls back to
                             // empty. The marker then continues with "\"\"," so the remaining
                             // fields can still be searched.
                             try {
-                                hardwareAddress = GetSubstring(
+                                ssid = GetSubstring(
                                     res[i],
-                                    _res,
+                                    entry,
                                     "\",").Trim();
                             } catch {
-                                hardwareAddress = "";
+                                ssid = "";
                             }
 
-                            _res += hardwareAddress + "\",";
+                            entry += ssid + "\",";
 
-                            string rssi = GetSubstring(res[i], _res, ",").Trim();
-                            _res += rssi + ",";
+                            string rssi = GetSubstring(res[i], entry, ",").Trim();
+                            entry += rssi + ",";
 
-                            string flags = GetSubstring(res[i], _res, ",").Trim();
-                            _res += flags + ",";
+                            string flags = GetSubstring(res[i], entry, ",").Trim();
+                            entry += flags + ",";
 
-                            string networkType = GetSubstring(
+                            string security = GetSubstring(
                                 res[i],
-                                _res,
+                                entry,
                                 ",").Trim();
-                            _res += networkType;
+                            entry += security;
 
                             // One list entry is added per scan line. A line that throws while
                             // parsing stops the loop, and the error is shown.
-                            this.comboBoxWlanScan.Items.Add(_res);
+                            this.comboBoxWlanScan.Items.Add(entry);
                         }
                     }
                 }
@@ -340,45 +335,45 @@ namespace Serial_Port_Adapter_Toolbox {
             EventArgs e) {
 
             // The selected entry is split the same way the scan built it. Any parse failure,
-            // including a non-numeric channel or an index outside a combo's range, is swallowed
+            // including a non-numeric mode or an index outside a combo's range, is swallowed
             // and leaves the form partly filled.
             try {
-                string net = this.comboBoxWlanScan.Text.Trim();
-                string _net = "";
-                string ssid = GetSubstring(net, _net, ",").Trim();
-                _net += ssid + ",";
-                string channel = GetSubstring(net, _net, ",").Trim();
-                _net += channel + ",\"";
-                string hardwareAddress = null;
+                string entry = this.comboBoxWlanScan.Text.Trim();
+                string begin = "";
+                string hardwareAddress = GetSubstring(entry, begin, ",").Trim();
+                begin += hardwareAddress + ",";
+                string mode = GetSubstring(entry, begin, ",").Trim();
+                begin += mode + ",\"";
+                string ssid = null;
 
                 try {
-                    hardwareAddress = GetSubstring(net, _net, "\",").Trim();
+                    ssid = GetSubstring(entry, begin, "\",").Trim();
                 } catch {
-                    hardwareAddress = "";
+                    ssid = "";
                 }
 
-                _net += hardwareAddress + "\",";
+                begin += ssid + "\",";
 
-                string rssi = GetSubstring(net, _net, ",").Trim();
-                _net += rssi + ",";
+                string rssi = GetSubstring(entry, begin, ",").Trim();
+                begin += rssi + ",";
 
-                string flags = GetSubstring(net, _net, ",").Trim();
-                _net += flags + ",";
+                string flags = GetSubstring(entry, begin, ",").Trim();
+                begin += flags + ",";
 
-                // Everything after the flags field's trailing comma is taken as the network type,
+                // Everything after the flags field's trailing comma is taken as the security type,
                 // so it has no trailing separator.
-                string networkTypeString = net.Substring(_net.Length);
+                string security = entry.Substring(begin.Length);
 
-                this.textBoxWlanSsid.Text = hardwareAddress;
+                this.textBoxWlanSsid.Text = ssid;
                 this.comboBoxWlanChannel.SelectedIndex = 0;
 
-                int networkType = int.Parse(channel) - 1;
+                int networkType = int.Parse(mode) - 1;
 
                 this.comboBoxWlanOperationalMode.SelectedIndex = networkType;
 
                 // These SelectedIndex values are positions in the authentication and encryption
                 // combo lists. Reordering those items changes which settings a scan entry selects.
-                switch (networkTypeString) {
+                switch (security) {
                     // Open
                     case "0":
                         this.comboBoxWlanAuthentication.SelectedIndex = 0;
@@ -399,7 +394,7 @@ namespace Serial_Port_Adapter_Toolbox {
                         this.comboBoxWlanAuthentication.SelectedIndex = 2;
                         this.comboBoxWlanEncryption.SelectedIndex = 4;
                         break;
-                    // Unknown network types leave authentication and encryption as they were.
+                    // Unknown security types leave authentication and encryption as they were.
                     default:
                         break;
                 }
@@ -1018,7 +1013,7 @@ namespace Serial_Port_Adapter_Toolbox {
                         wakeupSourceStr = GetSubstring(
                             response,
                             begin,
-                            (char)0x0D + "" + (char)0x0A);
+                            "\r\n");
 
                         // Only the three masks are parsed as numbers. If anything in this block
                         // throws, the masks stay 0 and every pin is shown as unused, while the
@@ -1078,7 +1073,7 @@ namespace Serial_Port_Adapter_Toolbox {
                         pollTime = GetSubstring(
                             response,
                             begin,
-                            (char)0x0D + "" + (char)0x0A);
+                            "\r\n");
                     } catch {
                     }
 

@@ -66,7 +66,7 @@ namespace Serial_Port_Adapter_Toolbox
 
 		private Settings settings;
 
-		private string bS;
+		private string editChar;
 
 		private Thread threadConsole;
 
@@ -132,7 +132,7 @@ namespace Serial_Port_Adapter_Toolbox
 		private System.Windows.Forms.StatusBarPanel statusBarPanelVersion;
 		private System.Windows.Forms.StatusBarPanel statusBarPanelStatus;
 		private System.Windows.Forms.StatusBar statusBarMain;
-		private string strPrevious;
+		private string previousConsoleCmd;
         private System.Windows.Forms.ContextMenu contextMenuConsole;
         private MenuItem menuItemConsoleCopy;
         private MenuItem menuItemConsolePaste;
