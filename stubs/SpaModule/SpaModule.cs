@@ -237,7 +237,7 @@ namespace SpaModule
 			Match m = Command.Match(command);
 			if (!m.Success)
 				return null;
-			string tag = m.Groups[1].Value.ToUpperInvariant().TrimStart('*'), arg = m.Groups[3].Value, value, read;
+			string tag = m.Groups[1].Value.ToUpperInvariant().TrimStart('*'), arg = m.Groups[3].Value, value, readTag;
 			bool query = m.Groups[2].Value == "?", write = m.Groups[3].Success;
 			if (!m.Groups[1].Value.StartsWith("*"))
 			{
@@ -282,10 +282,10 @@ namespace SpaModule
 			if (arg.Length == 0 || arg.Count(c => c == '"') % 2 != 0)
 				return null;
 			int count = fields.Length > 1 && fields[fields.Length - 1] == "1" && tag != "APWFP" ? fields.Length - 1 : fields.Length;
-			if (Pairs.TryGetValue(tag, out read))
+			if (Pairs.TryGetValue(tag, out readTag))
 			{
-				values[read + "," + fields[0]] = string.Join(",", fields, 1, count - 1);
-				tag = read;
+				values[readTag + "," + fields[0]] = string.Join(",", fields, 1, count - 1);
+				tag = readTag;
 			}
 			values[tag] = string.Join(",", fields, 0, count);
 			return Ok;

@@ -4,7 +4,7 @@ using Xunit;
 namespace FlashLoader.Tests
 {
 	/// <summary>
-	/// Flashing through the real form and SerialPort against the module stand-in (jobs F5 to F10),
+	/// Flashing through the real form and SerialPort against the module stand-in,
 	/// then the error paths they rest on. The stand-in logs with "\n" line ends, as does Mono.
 	/// </summary>
 	[Collection( "FlashLoader.ini" )]
@@ -29,7 +29,7 @@ namespace FlashLoader.Tests
 		[Theory]
 		[InlineData( "radioButtonBt333", "platform 0x08", "3-19", 0x8000u, 115200 )]
 		[InlineData( "radioButtonZ311", "platform 0x18", "3-10", 0u, 38400 )]
-		public void FlashBt333AndZ311UseTheirSectorsAddressAndBaudRate( string platform, string loader, string sectors, uint address, int baud )
+		public void FlashBt333AndZ311UseTheirSectorsAddressAndBaudRate( string platform, string loaderPlatform, string sectors, uint address, int baud )
 		{
 			using ( ModuleStandIn m = new ModuleStandIn( platform ) )
 			{
@@ -37,7 +37,7 @@ namespace FlashLoader.Tests
 
 				Assert.EndsWith( "Done", m.Flash() );
 				Assert.Equal( firmware, m.Memory( address, firmware.Length ) );
-				Assert.Contains( loader, m.Module.Log );
+				Assert.Contains( loaderPlatform, m.Module.Log );
 				Assert.Contains( "loader received at " + baud + " baud\nerase sectors " + sectors + "\nflash 0x" + address.ToString( "X8" ) + ", 2000 bytes at " + baud + " baud\n", m.Module.Log );
 			}
 		}

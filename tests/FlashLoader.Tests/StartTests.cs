@@ -8,7 +8,7 @@ using Xunit;
 namespace FlashLoader.Tests
 {
 	/// <summary>
-	/// Start, FlashLoader.ini, platform choice, recent lists and the port list (jobs F1 to F4, F11).
+	/// Start, FlashLoader.ini, platform choice, recent lists and the port list.
 	/// </summary>
 	public class StartTests
 	{

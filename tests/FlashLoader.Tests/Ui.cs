@@ -11,16 +11,16 @@ namespace FlashLoader.Tests
 	/// </summary>
 	static class Ui
 	{
-		const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+		const BindingFlags Member = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
 
 		public static T Get<T>( object form, string field )
 		{
-			return (T)form.GetType().GetField( field, Private ).GetValue( form );
+			return (T)form.GetType().GetField( field, Member ).GetValue( form );
 		}
 
 		public static object Call( object form, string method, params object[] args )
 		{
-			return form.GetType().GetMethod( method, Private ).Invoke( form, args );
+			return form.GetType().GetMethod( method, Member ).Invoke( form, args );
 		}
 
 		public static void Pump( int milliseconds )

@@ -9,9 +9,9 @@ using Xunit;
 namespace Toolbox.Tests
 {
 	/// <summary>
-	/// The jobs around the tabs: console (T3), AT and data mode (T4), File > Settings (T5),
-	/// Read / Write / Clear All (T6), configuration files (T7), User commands (T22), Production
-	/// (T23), and the refused write and silent module that they rest on.
+	/// Around the tabs: the console, AT and data mode, File > Settings, Read / Write / Clear All,
+	/// configuration files, User commands, Production, and the refused write and silent module
+	/// that they rest on.
 	/// </summary>
 	public class GlobalTests
 	{

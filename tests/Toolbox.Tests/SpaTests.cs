@@ -8,7 +8,7 @@ namespace Toolbox.Tests
 {
 	/// <summary>
 	/// How Spa reads the module's replies when a whole reply arrives in one read, as on a busy
-	/// link, and when none arrives: the command line (T3), device discovery, WLAN scan and the
+	/// link, and when none arrives: the command line, device discovery, WLAN scan and the
 	/// I2C read.
 	/// </summary>
 	public class SpaTests

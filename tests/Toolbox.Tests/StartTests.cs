@@ -6,8 +6,7 @@ using Xunit;
 namespace Toolbox.Tests
 {
 	/// <summary>
-	/// Start with product selection, connection and the status bar, close saving Toolbox.ini
-	/// (jobs T1, T2, T24).
+	/// Start with product selection, connection and the status bar, close saving Toolbox.ini.
 	/// </summary>
 	public class StartTests
 	{

@@ -8,8 +8,8 @@ using Xunit;
 namespace Toolbox.Tests
 {
 	/// <summary>
-	/// Each tab's Write / Clear / Read through its own buttons against the module stand-in
-	/// (jobs T8-T21), with the searches and the error paths they rest on.
+	/// Each tab's Write / Clear / Read through its own buttons against the module stand-in,
+	/// with the searches and the error paths they rest on.
 	/// </summary>
 	public class TabTests
 	{
